@@ -1,8 +1,5 @@
 using System;
-using RT_WebModule.Helpers;
 using RT_WebModule.ViewModels;
-using RT_WebModule.Views;
-using RT_WebModule.Views.ChoicesLA;
 
 namespace RT_WebModule.MessageClasses {
     public class MessageData {
