@@ -22,7 +22,6 @@ using RT2_5.Models;
 using RT2_5.Models.Api2Cart_v1_1.Json;
 using RT_CoreUi.DevExpress;
 using DialogResult = System.Windows.Forms.DialogResult;
-using REntity = RT2_5.Models.Entities;
 using RT_WebModule.PropertyClasses;
 
 namespace RT_WebModule.ConfigForms

@@ -247,7 +247,7 @@ namespace IdeaBlade.Persistence
             }
         }
 
-        /// <summary>Adds a new entity to the cache as Added, taking its key from the table's sequence when unset.</summary>
+        /// <summary>Adds a new entity to the cache as Added, taking its key from the table's sequence when unset; its key must be new to the cache.</summary>
         public void AddEntity(Entity entity)
         {
             lock (_sync)
@@ -271,6 +271,10 @@ namespace IdeaBlade.Persistence
                     {
                         key.SetValue(entity, EntityMeta.Convert(next, key.PropertyType));
                     }
+                }
+                if (CacheOf(meta.Type).TryGetValue(entity.PrimaryKey, out var cached) && cached != entity)
+                {
+                    throw new InvalidOperationException($"{entity.PrimaryKey} is already in the cache.");
                 }
                 Attach(entity, DataRowState.Added, null);
             }

@@ -109,7 +109,7 @@ namespace IdeaBlade.Persistence.Rdb
             return _clauses.All(c =>
             {
                 var v = c.Column.Property.GetValue(e);
-                var cmp = v == null || c.Value == null ? (int?)null : Comparer.Default.Compare(v, c.Value);
+                var cmp = v == null || c.Value == null || c.Op >= EntityQueryOp.In ? (int?)null : Comparer.Default.Compare(v, c.Value);
                 switch (c.Op)
                 {
                     case EntityQueryOp.EQ: return c.Value == null ? v == null : cmp == 0;

@@ -119,6 +119,8 @@ namespace RT2_5.Models.Api2Cart_v1_1.Json
         public string product_category { get; set; }
         public List<ProductOption> product_options { get; set; }
         public List<inventory> inventory { get; set; }
+        public a2cDateTime create_at { get; set; }
+        public a2cDateTime modified_at { get; set; }
     }
 
     /// <summary>
