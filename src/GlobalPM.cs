@@ -14,7 +14,6 @@ using RT2_5.Models.Api2Cart_v1_1;
 using RT2_5.Models.Interfaces;
 using RT2_5.Models.RpcClasses;
 using RT2_5.Models.Unmapped;
-using RT_CoreUi.Classes;
 using RT_WebModule.MessageClasses;
 using RT_WebModule.ViewModels;
 using System;

@@ -1,7 +1,6 @@
 using DevExpress.Mvvm;
 using DevExpress.XtraEditors;
 using EntityServices;
-using EntityServices.Models;
 using EntityServices.RT_Web_Api_Models;
 using EntityServices.Services;
 using EntityServices.Utilities;
@@ -192,9 +191,24 @@ namespace RT_WebModule
                     Properties.Settings.Default.Save();
                 }
                 log += LogLineUtil.Timing(Environment.NewLine + "StartupProcess", ref spanPart);
+            }
+            catch (Exception ex)
+            {
+                LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, false, nameof(MainForm_Load), "MainForm.cs", 253);
+            }
+            LoadBehindLicence(_startUpResult?.License, _startUpResult?.CompanyResponse, log, spanPart);
+        }
+
+        /// <summary>
+        /// The rest of the load, on the licence and company that the startup validation handed on.
+        /// </summary>
+        internal void LoadBehindLicence(RT_License license, CompanyResponse companyResponse, string log, Stopwatch spanPart)
+        {
+            try
+            {
                 // CONTINUE INITIALIZATION BECAUSE LICENSE VALIDATED
-                _license = _startUpResult.License;
-                _companyResponse = _startUpResult.CompanyResponse;
+                _license = license;
+                _companyResponse = companyResponse;
                 _startUpResult = InitializePersistanceManager(_license.IsLAN ? _license.ConnectionString : string.Empty, _license.IsLAN, _license.RemoteBaseUrl);
                 if (!_startUpResult.Continue)
                 {

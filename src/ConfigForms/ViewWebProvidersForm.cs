@@ -20,7 +20,6 @@ using System.Linq;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
 using RT2_5.Models.Api2Cart_v1_1.Json;
-using RT_CoreUi.DevExpress;
 using DialogResult = System.Windows.Forms.DialogResult;
 using RT_WebModule.PropertyClasses;
 
@@ -277,10 +276,9 @@ namespace RT_WebModule.ConfigForms
 					}
 				}
 
-				// Credentials, warehouses and carriers are read from GlobalWM.Instance.CartCreds
-				// here, not from _cartCreds. A row added with Add WebStore reaches the database
-				// only if that shared collection also holds it.
-				foreach (var cart in GlobalWM.Instance.CartCreds)
+				// Credentials, warehouses and carriers are read from _cartCreds, which holds the
+				// rows added with Add WebStore too.
+				foreach (var cart in _cartCreds)
 				{
 					cart.UpdateEntity();
 					foreach (var warehouse in cart.Warehouses)

@@ -15,7 +15,6 @@ using RT2_5.Models;
 using RT2_5.Models.Api2Cart_v1_1.RequestJson;
 using RT2_5.Models.RpcClasses;
 using RT2_5.Models.Unmapped;
-using RT_CoreUi.Options;
 using RT_CoreUi.Utilities;
 using RT_WebModule.MessageClasses;
 using RT_WebModule.Prompts;

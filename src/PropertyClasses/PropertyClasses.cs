@@ -3,7 +3,6 @@ using EntityServices.Data;
 using EntityServices.Filtering;
 using EntityServices.Filtering.Converters;
 using EntityServices.Filtering.Services;
-using EntityServices.Models;
 using EntityServices.ViewModels;
 using IdeaBlade.Persistence;
 using RT2_5.Models;

@@ -534,10 +534,10 @@ namespace IdeaBlade.Persistence
                     return cached;
                 }
                 meta.SetValues(cached, values);
-                cached.Original = values;
+                cached.Original = meta.Values(cached);
                 return cached;
             }
-            Attach(e, DataRowState.Unchanged, values);
+            Attach(e, DataRowState.Unchanged, meta.Values(e));
             return e;
         }
 
