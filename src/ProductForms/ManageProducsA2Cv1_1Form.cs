@@ -1096,9 +1096,8 @@ namespace RT_WebModule.ProductForms
                                     currentItem.Size2OptionId = variant.Size2OptionId;
                                     currentItem.ColorOptionId = variant.ColorOptionId;
 
-                                    // Variants from the database are appended without a duplicate
-                                    // check. A product already in WebProducts gains another copy
-                                    // of each returned variant.
+                                    // A variant already held for this entity is not added again.
+                                    if (currentItem.Variants.Any(a => a.Entity == variant)) continue;
                                     a2cVariantViewModel vModel = new a2cVariantViewModel(variant, product);
                                     currentItem.Variants.Add(vModel);
                                 }

@@ -165,7 +165,7 @@ namespace EntityServices.Api2Cart_v1_1.Models
         }
 
         /// <summary>
-        /// A pulled variant; its size and color values come from its combination of the product's options.
+        /// A pulled variant; its size and color values come from its combination of the product's options (empty when absent).
         /// </summary>
         public a2cVariantViewModel(Children variant, List<a2cOptionViewModel> options)
         {
@@ -175,6 +175,7 @@ namespace EntityServices.Api2Cart_v1_1.Models
             Barcode = variant.upc;
             Price = variant.default_price;
             Inventories = variant.inventory ?? new List<inventory>();
+            Size1ValueId = Size1ValueName = Size2ValueId = Size2ValueName = ColorValueId = ColorValueName = string.Empty;
             foreach (var option in a2cUtilities.ExtractOptionVMs(variant.combination, options))
             {
                 switch (option.OptionName)
