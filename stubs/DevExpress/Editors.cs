@@ -405,6 +405,13 @@ namespace DevExpress.XtraVerticalGrid
 
         internal void Rebind() => base.SelectedObject = selected == null ? null : new VisibleRows(this, selected);
 
+        /// <summary>Mono's refresh re-reads the object's own properties; rebinding keeps hidden rows hidden.</summary>
+        public override void Refresh()
+        {
+            Rebind();
+            Invalidate(true);
+        }
+
         protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e)
         {
             base.OnPropertyValueChanged(e);
