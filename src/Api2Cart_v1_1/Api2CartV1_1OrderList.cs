@@ -188,7 +188,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                     };
 
                     var list = service.SearchBy(gPM.PersistenceManager, dRow, LoggingService.Instance, QueryStrategy.DataSourceThenCache, gPM.LoggingLevel);
-                    var grouped = list.GroupBy(g => g.A2COrderId);
+                    var grouped = list.GroupBy(g => g.TransactionId);
                     foreach (var group in grouped)
                     {
                         var first = group.FirstOrDefault();
@@ -217,11 +217,8 @@ namespace RT_WebModule.Api2Cart_v1_1
         {
             try
             {
-                if (_webOrders?.Count > 0)
-                {
-                    _currentCart.WebOrders.Clear();
-                    _currentCart.WebOrders.AddRange(_webOrders.ToList());
-                }
+                _currentCart.WebOrders.Clear();
+                _currentCart.WebOrders.AddRange(_webOrders.ToList());
 
                 bsWebOrders.DataSource = _currentCart.WebOrders;
                 gvWebOrders.RefreshData();

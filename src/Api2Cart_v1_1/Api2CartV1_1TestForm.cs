@@ -454,9 +454,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                     }
                     else
                     {
-                        // This text is replaced by result at the end of the method, once the try
-                        // block ends.
-                        memoResult.Text = a2cOrder_v1_1.FetchException;
+                        result += $"{Environment.NewLine}{Environment.NewLine}Exception: { getOrders?.FetchException?.Message }";
                     }             
                  
                     // ExtractOrderVMs receives null when no orders came back. The grid is rebound
@@ -578,7 +576,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                     }
                     else
                     {
-                        result += $"{Environment.NewLine}{Environment.NewLine}Exception: { a2cCart_v1_1.FetchException }";
+                        result += $"{Environment.NewLine}{Environment.NewLine}Exception: { getProds?.FetchException?.Message }";
                     }
 
                     // bsProducts is bound to _productVMs itself. The match handler relies on this,
