@@ -314,12 +314,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             Sync();
         }
 
-        /// <summary>Repaints a row with its current values.</summary>
+        /// <summary>Repaints a row with its current values, and its shown details (drawn as part of the row).</summary>
         public void RefreshRow(int rowHandle)
         {
             if (GetDataSourceRowIndex(rowHandle) >= 0)
             {
                 grid.InvalidateRow(rowHandle);
+                if (rowHandle == Expanded)
+                {
+                    Nodes.ForEach(n => ((GridView)n.LevelTemplate).grid.Invalidate());
+                }
             }
         }
 

@@ -96,12 +96,15 @@ namespace RT_WebModule.Tests
             }
         }
 
-        /// <summary>Left-clicks a row of a grid view (focusing it and showing its details).</summary>
+        /// <summary>Left-clicks a row of a grid view in its first column without buttons (focusing it and showing its details).</summary>
         private static void ClickRow(GridView view, int row)
         {
             var grid = Get<DataGridView>(view, "grid");
-            grid.CurrentCell = grid[0, row];
-            Call(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+            int col = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).ColumnEdit == null).Index;
+            grid.CurrentCell = grid[col, row];
+            var args = new DataGridViewCellMouseEventArgs(col, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            Call(grid, "OnCellMouseDown", args);
+            Call(grid, "OnCellMouseClick", args);
             Wait(() => true);
             Application.DoEvents();
         }
@@ -207,6 +210,13 @@ namespace RT_WebModule.Tests
                 ClickRow(gvProducts, cart.WebProducts.IndexOf(tee));
                 Call(form, "repoSearchProduct_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
                 Assert.Equal(new long?[] { _rt["MPX-S"], _rt["MPX-M"] }, tee.Variants.Select(v => v.RTProductId));
+                var teeVariants = (GridView)gvProducts.GetDetailView(cart.WebProducts.IndexOf(tee), 0);
+                ClickRow(teeVariants, 1);
+                Call(form, "repoSearchVariant_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Delete)));
+                Assert.Null(tee.Variants[1].RTProductId);
+                ClickRow(teeVariants, 0);
+                Get<SimpleButton>(form, "btnMatchBasedOnThis").PerformClick();
+                Assert.Equal(_rt["MPX-M"], tee.Variants[1].RTProductId);
 
                 Call(form, "btnPushAllQtys_Click", null, EventArgs.Empty);
                 Assert.Equal(5m, Convert.ToDecimal(Sql("SELECT setqty FROM a2cv1_1_pushrequests WHERE productid = @p0 AND NOT isprocessed", _rt["MPX-M"])));
