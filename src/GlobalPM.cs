@@ -998,9 +998,11 @@ namespace RT_WebModule
                         QueryStrategy.DataSourceThenCache,
                         this.LoggingLevel);
 
-                    // Here SetQtyNotNull is part of the group key, so set and adjust requests for
-                    // the same product and group are never merged into one segment.
-                    var groupedRequests = pushRequests?.OrderBy(o => o.CreateDate).GroupBy(g => (g.ProductId, g.InvGroupId, g.SetQtyNotNull))?.ToList();
+                    // Requests already queued or in the page being pushed are left out, so they
+                    // are not pushed twice. SetQtyNotNull is part of the group key, so set and
+                    // adjust requests for the same product and group are never merged into one segment.
+                    var queued = this._webPushRequests.Concat(this._webPushCurrentPage).SelectMany(s => s.PushRequests).ToList();
+                    var groupedRequests = pushRequests?.Where(w => !queued.Contains(w)).OrderBy(o => o.CreateDate).GroupBy(g => (g.ProductId, g.InvGroupId, g.SetQtyNotNull))?.ToList();
                     foreach (var seg in groupedRequests)
                     {
                         var first = seg.FirstOrDefault();
@@ -1176,15 +1178,7 @@ namespace RT_WebModule
                     {
                         try
                         {
-                            this.LastOrderSync = DateTime.Now;
-                            var re = e.Result;
-                            if (re != null)
-                            {
-                                a2cRpcResult result = (a2cRpcResult)re;
-                                this._apiCallsFromRPC += result.TotalApiCalls;
-                                this.WebEntitiesCreated += result.EntitiesCreated;
-                                this.WebEntitiesUpdated += result.EntitiesUpdated;
-                            }
+                            this.CountOrderPull((a2cRpcResult)e.Result);
                             Messenger.Default.Send(new MessageData(MessageEnum.QtyPushStatus, "Start Pull of Orders", false));
                         }
                         catch (Exception ex)
@@ -1198,6 +1192,20 @@ namespace RT_WebModule
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, Instance.ExCoreInfo);
+            }
+        }
+
+        /// <summary>
+        /// Records an order pull's time, API calls and entities for the API stats.
+        /// </summary>
+        internal void CountOrderPull(a2cRpcResult result)
+        {
+            this.LastOrderSync = DateTime.Now;
+            if (result != null)
+            {
+                this._apiCallsFromRPC += result.TotalApiCalls;
+                this.WebEntitiesCreated += result.EntitiesCreated;
+                this.WebEntitiesUpdated += result.EntitiesUpdated;
             }
         }
 

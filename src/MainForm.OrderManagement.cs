@@ -28,7 +28,7 @@ namespace RT_WebModule
 
             try
             {
-                var result = RT2_5.Models.RpcClasses.WebOrderRPC.PullOrders(GlobalPM.Instance.PersistenceManager);
+                e.Result = RT2_5.Models.RpcClasses.WebOrderRPC.PullOrders(GlobalPM.Instance.PersistenceManager);
             }
             catch (Exception exBgwOrderPull)
             {
@@ -45,7 +45,7 @@ namespace RT_WebModule
 
             try
             {
-
+                GlobalPM.Instance.CountOrderPull(e.Result as RT2_5.Models.Unmapped.a2cRpcResult);
                 if (GlobalWM.Instance.IsApi2Cart_v1_1 && GlobalWM.Instance.IsSelected && _newOrders?.Count > 0)
                 {
                 }
