@@ -26,7 +26,7 @@ namespace RT_WebModule.Tests
         public static long ProviderId { get; private set; }
 
         /// <summary>A new MainForm, loaded behind the licence check on the made company.</summary>
-        public static MainForm Start(string workstationName = "WS1", long invGroupId = 0)
+        public static MainForm Start(string workstationName = "WS1", long invGroupId = 0, long? companyCode = null)
         {
             if (CompanyCode == 0)
             {
@@ -37,7 +37,7 @@ namespace RT_WebModule.Tests
             {
                 IsLAN = true,
                 ConnectionString = ConfigurationManager.ConnectionStrings["default"].ConnectionString,
-                CompanyCode = CompanyCode,
+                CompanyCode = companyCode ?? CompanyCode,
                 InvGroupId = invGroupId,
                 InventoryGroupName = GroupName,
                 WorkstationName = workstationName

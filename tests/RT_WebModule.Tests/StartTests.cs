@@ -1,0 +1,171 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EntityServices.ViewModels;
+using IdeaBlade.Persistence;
+using RT_WebModule.Prompts;
+using RT2_5.Models;
+using Xunit;
+
+namespace RT_WebModule.Tests
+{
+    /// <summary>The start (refused licence), the load behind the licence check, and API Stats.</summary>
+    public class StartTests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        private static bool TilesEnabled(MainForm form) =>
+            Get<TileItem>(form, "tileViewIntegrations").Enabled && Get<TileItem>(form, "tileApiCallCount").Enabled;
+
+        [Fact]
+        public void StartShowsTheMainWindowThenTheRefusalAndEnds()
+        {
+            var dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            var config = Path.GetFileName(Path.GetDirectoryName(dir));
+            var exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/LicenseServer/bin", config, "net48/LicenseServer.exe"));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Properties.Settings.Default.RT_Web_Api_Uri = $"http://127.0.0.1:{port}/";
+            string title = null, message = null;
+            bool? tiles = null;
+            using (var server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port}") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    server.StandardOutput.ReadLine();
+                    var thread = new Thread(() =>
+                    {
+                        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                        timer.Tick += (s, e) =>
+                        {
+                            var forms = Application.OpenForms.Cast<Form>().ToList();
+                            var main = forms.OfType<MainForm>().FirstOrDefault();
+                            var box = forms.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                            if (main != null && box != null)
+                            {
+                                timer.Stop();
+                                title = main.Text;
+                                tiles = TilesEnabled(main) || main.Controls.OfType<TileControl>().Single().Groups[0].Items.Count != 5;
+                                message = Get<string>(box, "msgbox_text");
+                                box.Close();
+                            }
+                        };
+                        timer.Start();
+                        typeof(MainForm).Assembly.GetType("RT_WebModule.Program").GetMethod("Main", Any).Invoke(null, null);
+                    });
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.Start();
+                    Assert.True(thread.Join(60000), "the program did not end");
+                }
+                finally
+                {
+                    server.Kill();
+                }
+            }
+            Assert.Equal("RT Web Module", title);
+            Assert.False(tiles);
+            Assert.Contains("refused", message);
+        }
+
+        [Fact]
+        public void LoadBehindTheLicenceEnablesTheWindowStartsTimersAndArchivesLogs()
+        {
+            var logs = Path.Combine(Path.GetTempPath(), "rtlogs" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(logs);
+            Properties.Settings.Default.LogFilePath = logs;
+            foreach (var name in new[] { "Debuglog.bak1.xml", "Debuglog.bak2.xml", "Debuglog.xml" })
+            {
+                File.WriteAllText(Path.Combine(logs, name), "x");
+                File.SetLastWriteTime(Path.Combine(logs, name), DateTime.Now.AddDays(name == "Debuglog.bak2.xml" ? -29 : -31));
+            }
+            using (var form = AppHarness.Start())
+            {
+                Assert.Equal("RT Web Module - Test Co " + AppHarness.CompanyCode, form.Text);
+                Assert.True(TilesEnabled(form));
+                Assert.Equal(AppHarness.GroupName, GlobalPM.Instance.InvGroup.DisplayName);
+                Assert.Equal("WS1", GlobalPM.Instance.Workstation.WorkstationName);
+                Assert.Equal(AppHarness.ProviderId, GlobalWM.Instance.ProviderId);
+                Assert.Contains(GlobalPM.Instance.PersistenceManager.GetEntities<SecurityGroupPermission>(QueryStrategy.CacheOnly), p => p.AppPermission.Display == "WEBORDER_EDIT_CONFIG");
+                Assert.False(Get<System.Windows.Forms.Timer>(form, "timerQtyUpdate").Enabled || Get<System.Windows.Forms.Timer>(form, "timerOrders").Enabled);
+            }
+            Assert.Equal(new[] { "Debuglog.bak2.xml", "Debuglog.xml" }, Directory.GetFiles(logs).Select(Path.GetFileName).OrderBy(n => n));
+            var provider = GlobalWM.Instance.WebStoreProvider.Entity;
+            provider.PushStoreQuantities = provider.PullWebOrders = true;
+            provider.SyncQtyIntervalMinutes = 7;
+            provider.SyncOrderIntervalMinutes = 3;
+            try
+            {
+                using (var form = AppHarness.Start())
+                {
+                    var qty = Get<System.Windows.Forms.Timer>(form, "timerQtyUpdate");
+                    var orders = Get<System.Windows.Forms.Timer>(form, "timerOrders");
+                    Assert.True(qty.Enabled && orders.Enabled);
+                    Assert.Equal(new[] { 420000, 180000 }, new[] { qty.Interval, orders.Interval });
+                }
+            }
+            finally
+            {
+                provider.PushStoreQuantities = provider.PullWebOrders = false;
+            }
+        }
+
+        [Fact]
+        public void LookupsFindTheCompanyAndGroupAndStopWhenOneIsMissing()
+        {
+            AppHarness.Start().Dispose();
+            long groupId = GlobalPM.Instance.InvGroup.InvGroupId;
+            var pm = new PersistenceManager(true, string.Empty);
+            if (pm.GetEntities<CompanyInfo>(QueryStrategy.Normal).All(c => c.CompanyCode != -1))
+            {
+                pm.AddEntity(new CompanyInfo { CompanyCode = -1, CompanyName = "Not a company" });
+                Assert.True(pm.SaveChanges().Ok);
+            }
+            using (var form = AppHarness.Start(companyCode: 0))
+            {
+                Assert.True(GlobalPM.Instance.CompanyCode > 0);
+            }
+            using (var form = AppHarness.Start("No such workstation"))
+            {
+                Assert.False(TilesEnabled(form));
+            }
+            using (var form = AppHarness.Start(invGroupId: -5))
+            {
+                Assert.False(TilesEnabled(form));
+            }
+            using (var form = AppHarness.Start(invGroupId: groupId))
+            {
+                Assert.True(TilesEnabled(form));
+                Assert.Equal(groupId, GlobalPM.Instance.InvGroup.InvGroupId);
+            }
+        }
+
+        [Fact]
+        public void ApiStatsListsTheFiguresAndRefreshes()
+        {
+            AppHarness.Start().Dispose();
+            GlobalPM.Instance.WebEntitiesCreated = 41;
+            using (var form = new ApiStatsForm(null))
+            {
+                form.Show();
+                Func<string[]> rows = () => Get<BindingSource>(form, "bsStats").Cast<GeneralLookupViewModel>().Select(r => r.Display).ToArray();
+                Assert.Equal("API Stats - Test Co " + AppHarness.CompanyCode, form.Text);
+                Assert.Equal(9, rows().Length);
+                Assert.Contains("Total Entities Created From API Calls: 41", rows());
+                GlobalPM.Instance.WebEntitiesCreated = 42;
+                Get<Button>(form, "btnRefresh").PerformClick();
+                Assert.Contains("Total Entities Created From API Calls: 42", rows());
+            }
+        }
+    }
+}
