@@ -36,46 +36,57 @@ namespace RT_WebModule.Tests
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            Properties.Settings.Default.RT_Web_Api_Uri = $"http://127.0.0.1:{port}/";
-            string title = null, message = null;
-            bool? tiles = null;
+            // The program runs in a domain of its own, since its end (Application.Exit) ends the message loops of its domain.
+            var domain = AppDomain.CreateDomain("program", null, AppDomain.CurrentDomain.SetupInformation);
             using (var server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port}") { UseShellExecute = false, RedirectStandardOutput = true }))
             {
                 try
                 {
                     server.StandardOutput.ReadLine();
-                    var thread = new Thread(() =>
-                    {
-                        var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                        timer.Tick += (s, e) =>
-                        {
-                            var forms = Application.OpenForms.Cast<Form>().ToList();
-                            var main = forms.OfType<MainForm>().FirstOrDefault();
-                            var box = forms.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                            if (main != null && box != null)
-                            {
-                                timer.Stop();
-                                title = main.Text;
-                                tiles = TilesEnabled(main) || main.Controls.OfType<TileControl>().Single().Groups[0].Items.Count != 5;
-                                message = Get<string>(box, "msgbox_text");
-                                box.Close();
-                            }
-                        };
-                        timer.Start();
-                        typeof(MainForm).Assembly.GetType("RT_WebModule.Program").GetMethod("Main", Any).Invoke(null, null);
-                    });
-                    thread.SetApartmentState(ApartmentState.STA);
-                    thread.Start();
-                    Assert.True(thread.Join(60000), "the program did not end");
+                    var probe = (ProgramStart)domain.CreateInstanceAndUnwrap(typeof(ProgramStart).Assembly.FullName, typeof(ProgramStart).FullName);
+                    var seen = probe.Run($"http://127.0.0.1:{port}/");
+                    Assert.True(seen != null, "the program did not end");
+                    Assert.Equal(new[] { "RT Web Module", "False" }, seen.Take(2));
+                    Assert.Contains("refused", seen[2]);
                 }
                 finally
                 {
                     server.Kill();
+                    AppDomain.Unload(domain);
                 }
             }
-            Assert.Equal("RT Web Module", title);
-            Assert.False(tiles);
-            Assert.Contains("refused", message);
+        }
+
+        /// <summary>Runs Program.Main against the given licence server; gives the title, whether tiles were enabled and the message shown.</summary>
+        public class ProgramStart : MarshalByRefObject
+        {
+            public string[] Run(string uri)
+            {
+                Properties.Settings.Default.RT_Web_Api_Uri = uri;
+                string[] seen = null;
+                var thread = new Thread(() =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var forms = Application.OpenForms.Cast<Form>().ToList();
+                        var main = forms.OfType<MainForm>().FirstOrDefault();
+                        var box = forms.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                        if (main != null && box != null)
+                        {
+                            timer.Stop();
+                            bool tiles = TilesEnabled(main) || main.Controls.OfType<TileControl>().Single().Groups[0].Items.Count != 5;
+                            seen = new[] { main.Text, tiles.ToString(), Get<string>(box, "msgbox_text") };
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    typeof(MainForm).Assembly.GetType("RT_WebModule.Program").GetMethod("Main", Any).Invoke(null, null);
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                return thread.Join(60000) ? seen : null;
+            }
         }
 
         [Fact]
