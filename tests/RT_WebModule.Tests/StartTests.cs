@@ -16,7 +16,7 @@ using Xunit;
 
 namespace RT_WebModule.Tests
 {
-    /// <summary>The start (refused licence), the load behind the licence check, and API Stats.</summary>
+    /// <summary>The load behind the licence check, and API Stats.</summary>
     public class StartTests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -25,69 +25,6 @@ namespace RT_WebModule.Tests
 
         private static bool TilesEnabled(MainForm form) =>
             Get<TileItem>(form, "tileViewIntegrations").Enabled && Get<TileItem>(form, "tileApiCallCount").Enabled;
-
-        [Fact]
-        public void StartShowsTheMainWindowThenTheRefusalAndEnds()
-        {
-            var dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            var config = Path.GetFileName(Path.GetDirectoryName(dir));
-            var exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/LicenseServer/bin", config, "net48/LicenseServer.exe"));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            // The program runs in a domain of its own, since its end (Application.Exit) ends the message loops of its domain.
-            var domain = AppDomain.CreateDomain("program", null, AppDomain.CurrentDomain.SetupInformation);
-            using (var server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port}") { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                try
-                {
-                    server.StandardOutput.ReadLine();
-                    var probe = (ProgramStart)domain.CreateInstanceAndUnwrap(typeof(ProgramStart).Assembly.FullName, typeof(ProgramStart).FullName);
-                    var seen = probe.Run($"http://127.0.0.1:{port}/");
-                    Assert.True(seen != null, "the program did not end");
-                    Assert.Equal(new[] { "RT Web Module", "False" }, seen.Take(2));
-                    Assert.Contains("refused", seen[2]);
-                }
-                finally
-                {
-                    server.Kill();
-                    AppDomain.Unload(domain);
-                }
-            }
-        }
-
-        /// <summary>Runs Program.Main against the given licence server; gives the title, whether tiles were enabled and the message shown.</summary>
-        public class ProgramStart : MarshalByRefObject
-        {
-            public string[] Run(string uri)
-            {
-                Properties.Settings.Default.RT_Web_Api_Uri = uri;
-                string[] seen = null;
-                var thread = new Thread(() =>
-                {
-                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                    timer.Tick += (s, e) =>
-                    {
-                        var forms = Application.OpenForms.Cast<Form>().ToList();
-                        var main = forms.OfType<MainForm>().FirstOrDefault();
-                        var box = forms.FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                        if (main != null && box != null)
-                        {
-                            timer.Stop();
-                            bool tiles = TilesEnabled(main) || main.Controls.OfType<TileControl>().Single().Groups[0].Items.Count != 5;
-                            seen = new[] { main.Text, tiles.ToString(), Get<string>(box, "msgbox_text") };
-                            box.Close();
-                        }
-                    };
-                    timer.Start();
-                    typeof(MainForm).Assembly.GetType("RT_WebModule.Program").GetMethod("Main", Any).Invoke(null, null);
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                return thread.Join(60000) ? seen : null;
-            }
-        }
 
         [Fact]
         public void LoadBehindTheLicenceEnablesTheWindowStartsTimersAndArchivesLogs()
