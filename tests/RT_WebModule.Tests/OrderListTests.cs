@@ -72,6 +72,7 @@ namespace RT_WebModule.Tests
             var watch = Stopwatch.StartNew();
             while (worker.IsBusy)
             {
+                Assert.True(watch.Elapsed.TotalSeconds < 30, "timed out");
                 Application.DoEvents();
             }
             bool done = false;

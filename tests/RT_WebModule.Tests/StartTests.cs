@@ -69,6 +69,36 @@ namespace RT_WebModule.Tests
         }
 
         [Fact]
+        public void LookupsFindTheCompanyAndGroupAndStopWhenOneIsMissing()
+        {
+            AppHarness.Start().Dispose();
+            long groupId = GlobalPM.Instance.InvGroup.InvGroupId;
+            var pm = new PersistenceManager(true, string.Empty);
+            if (pm.GetEntities<CompanyInfo>(QueryStrategy.Normal).All(c => c.CompanyCode != -1))
+            {
+                pm.AddEntity(new CompanyInfo { CompanyCode = -1, CompanyName = "Not a company" });
+                Assert.True(pm.SaveChanges().Ok);
+            }
+            using (var form = AppHarness.Start(companyCode: 0))
+            {
+                Assert.True(GlobalPM.Instance.CompanyCode > 0);
+            }
+            using (var form = AppHarness.Start("No such workstation"))
+            {
+                Assert.False(TilesEnabled(form));
+            }
+            using (var form = AppHarness.Start(invGroupId: -5))
+            {
+                Assert.False(TilesEnabled(form));
+            }
+            using (var form = AppHarness.Start(invGroupId: groupId))
+            {
+                Assert.True(TilesEnabled(form));
+                Assert.Equal(groupId, GlobalPM.Instance.InvGroup.InvGroupId);
+            }
+        }
+
+        [Fact]
         public void ApiStatsListsTheFiguresAndRefreshes()
         {
             AppHarness.Start().Dispose();

@@ -30,7 +30,6 @@ namespace RT_WebModule.Tests
         public TimerSyncTests(Api2CartServerFixture server)
         {
             _server = server;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             _form = AppHarness.Start();
             _cart = A2Cv1_1_Creds.Create(_pm, null, null);
             _cart.WebStoreProviderId = AppHarness.ProviderId;
