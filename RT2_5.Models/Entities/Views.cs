@@ -109,75 +109,13 @@ namespace RT2_5.Models
     {
     }
 
-    /// <summary>Columns of the web order view: one row per order item (an order without items has one row, Id = -order id).</summary>
-    public abstract class viewA2Cv1_1_OrderDetailsDataRow : Entity
+    /// <summary>
+    /// Columns of the web order view: the order's columns, one row per order item (Id is the item's id; an order without items
+    /// has one row, Id = -order id).
+    /// </summary>
+    public abstract class viewA2Cv1_1_OrderDetailsDataRow : Api2Cart_OrderDataRow
     {
-        /// <summary>The item id, or minus the order id when the order has no items.</summary>
-        public long Id { get; set; }
-
         public long A2COrderId { get; set; }
-
-        public long CompanyCode { get; set; }
-
-        public long WebStoreProviderId { get; set; }
-
-        public long Api2CartCredId { get; set; }
-
-        public long? InvGroupId { get; set; }
-
-        public string WebId { get; set; }
-
-        public string WebOrderId { get; set; }
-
-        public string Status { get; set; }
-
-        public string OrderType { get; set; }
-
-        public string WebCustomerId { get; set; }
-
-        public string WebCustomerFirstName { get; set; }
-
-        public string WebCustomerLastName { get; set; }
-
-        public string WebCustomerEmail { get; set; }
-
-        public string ShippingFirstName { get; set; }
-
-        public string ShippingLastName { get; set; }
-
-        public string ShippingAddress1 { get; set; }
-
-        public string ShippingAddress2 { get; set; }
-
-        public string ShippingCity { get; set; }
-
-        public string ShippingState { get; set; }
-
-        public string ShippingZip { get; set; }
-
-        public string BillingFirstName { get; set; }
-
-        public string BillingLastName { get; set; }
-
-        public string BillingAddress1 { get; set; }
-
-        public string BillingAddress2 { get; set; }
-
-        public string BillingCity { get; set; }
-
-        public string BillingState { get; set; }
-
-        public string BillingZip { get; set; }
-
-        public decimal SubTotal { get; set; }
-
-        public decimal Tax { get; set; }
-
-        public decimal Total { get; set; }
-
-        public DateTime WebCreateDate { get; set; }
-
-        public DateTime WebModifyDate { get; set; }
 
         public long? A2COrderItemId { get; set; }
 

@@ -84,7 +84,7 @@ SELECT COALESCE(i.id, -o.id) AS id, o.id AS a2corderid, o.companycode, o.webstor
     o.webcustomerlastname, o.webcustomeremail, o.shippingfirstname, o.shippinglastname, o.shippingaddress1,
     o.shippingaddress2, o.shippingcity, o.shippingstate, o.shippingzip, o.billingfirstname, o.billinglastname,
     o.billingaddress1, o.billingaddress2, o.billingcity, o.billingstate, o.billingzip, o.subtotal, o.tax, o.total,
-    o.webcreatedate, o.webmodifydate, i.id AS a2corderitemid, i.webproductid, i.webvariantid, i.rtproductid,
+    o.webcreatedate, o.webmodifydate, o.createdate, o.modifydate, i.id AS a2corderitemid, i.webproductid, i.webvariantid, i.rtproductid,
     i.variantsku, i.variantname, i.size1, i.size2, i.color, i.unitprice, i.quantity, i.tax_percent, i.tax_amount,
     i.totalprice
 FROM api2cart_order o LEFT JOIN api2cart_orderitem i ON i.a2corderid = o.id;
