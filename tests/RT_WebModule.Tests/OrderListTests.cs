@@ -108,12 +108,18 @@ namespace RT_WebModule.Tests
             var view = Get<GridView>(_form, "gvWebOrders");
             var grid = Get<DataGridView>(view, "grid");
             int row = Get<BindingSource>(_form, "bsWebOrders").IndexOf(orders[0]);
+            var watch = Stopwatch.StartNew();
+            while (grid.RowCount <= row)
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < 10, "no order rows");
+                Application.DoEvents();
+            }
             grid.CurrentCell = grid[0, row];
             grid.GetType().GetMethod("OnCellMouseDown", Any).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
             Application.DoEvents();
             Get<TabControl>(view, "details").SelectedIndex = 2;
             var details = Get<DataGridView>(Get<GridView>(_form, "gvTransactions"), "grid");
-            var watch = Stopwatch.StartNew();
+            watch.Restart();
             while (details.RowCount < 2 || details.ColumnCount == 0)
             {
                 Assert.True(watch.Elapsed.TotalSeconds < 10, "no transaction rows");
