@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using RT2_5.Models.Api2Cart_v1_1;
 using Xunit;
 
@@ -20,20 +18,8 @@ namespace RT_WebModule.Tests
 
         public Api2CartServerFixture()
         {
-            var dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            var config = Path.GetFileName(Path.GetDirectoryName(dir));
-            var exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/Api2CartServer/bin", config, "net48/Api2CartServer.exe"));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} --seed \"{Path.Combine(dir, "Data", "api2cart-seed.json")}\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            // The stand-in writes one line once it listens.
-            _server.StandardOutput.ReadLine();
+            int port = AppHarness.FreePort();
+            _server = AppHarness.StartStandIn("Api2CartServer", port, $"--seed \"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "api2cart-seed.json")}\"");
             BaseUrl = $"http://127.0.0.1:{port}/v1.1";
             a2cConnection.BaseUrl = BaseUrl;
         }

@@ -1,6 +1,10 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using EntityServices.RT_Web_Api_Models;
 using IdeaBlade.Persistence;
 using RT2_5.Models;
@@ -44,6 +48,32 @@ namespace RT_WebModule.Tests
             };
             form.LoadBehindLicence(licence, new CompanyResponse(), string.Empty, Stopwatch.StartNew());
             return form;
+        }
+
+        /// <summary>The value of a form's or control's field, private ones too.</summary>
+        public static T Get<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>A port on 127.0.0.1 that nothing listens on.</summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>Starts the stand-in stubs/<paramref name="name"/> on the port, with more arguments, once it listens.</summary>
+        public static Process StartStandIn(string name, int port, string arguments = "")
+        {
+            var dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            var config = Path.GetFileName(Path.GetDirectoryName(dir));
+            var exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs", name, "bin", config, "net48", name + ".exe"));
+            var server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port} {arguments}") { UseShellExecute = false, RedirectStandardOutput = true });
+            // The stand-in writes one line once it listens.
+            server.StandardOutput.ReadLine();
+            return server;
         }
 
         private static void MakeCompany()

@@ -1,8 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using EntityServices.Interfaces;
 using EntityServices.Services;
@@ -19,15 +15,6 @@ namespace RT_WebModule.Tests
     {
         private const string NoAccess = "This user does not have access to this function.";
         private const string BadLogin = "The user name or password is not correct.";
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
 
         [Fact]
         public void PromptPassesOnlyTheRightPasswordWithThePermission()
@@ -64,15 +51,12 @@ namespace RT_WebModule.Tests
         public async Task StartupStopsWhenTheLicenceServerRefusesOrIsAway()
         {
             var dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            var config = Path.GetFileName(Path.GetDirectoryName(dir));
-            var exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/LicenseServer/bin", config, "net48/LicenseServer.exe"));
-            int port = FreePort();
+            int port = AppHarness.FreePort();
             var info = new ExCoreInfo { LoggingLevel = "ERROR", ProgramName = "tests" };
-            using (var server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port}") { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (var server = AppHarness.StartStandIn("LicenseServer", port))
             {
                 try
                 {
-                    server.StandardOutput.ReadLine();
                     var refused = await StartupValidation.RunStartupProcess($"http://127.0.0.1:{port}/", dir, "some-key", "x", true, false,
                         LoggingService.Instance, info, QueryStrategy.Normal);
                     Assert.False(refused.Continue);
@@ -85,7 +69,7 @@ namespace RT_WebModule.Tests
                     server.Kill();
                 }
             }
-            var away = await StartupValidation.RunStartupProcess($"http://127.0.0.1:{FreePort()}/", dir, "", "x", true, false,
+            var away = await StartupValidation.RunStartupProcess($"http://127.0.0.1:{AppHarness.FreePort()}/", dir, "", "x", true, false,
                 LoggingService.Instance, info, QueryStrategy.Normal);
             Assert.False(away.Continue);
             Assert.True(away.ShowMessage);

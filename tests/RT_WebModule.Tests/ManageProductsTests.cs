@@ -15,6 +15,7 @@ using RT2_5.Models;
 using RT2_5.Models.Api2Cart_v1_1.RequestJson;
 using RT_WebModule.ProductForms;
 using Xunit;
+using static RT_WebModule.Tests.AppHarness;
 
 namespace RT_WebModule.Tests
 {
@@ -80,8 +81,6 @@ namespace RT_WebModule.Tests
             Assert.True(GlobalPM.Instance.SaveChanges().Ok);
             GlobalWM.Instance.LoadActiveWebStoreProvider();
         }
-
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         private static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
 

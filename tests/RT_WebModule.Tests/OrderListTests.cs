@@ -12,6 +12,7 @@ using EntityServices.Api2Cart_v1_1.Models;
 using RT2_5.Models;
 using RT_WebModule.Api2Cart_v1_1;
 using Xunit;
+using static RT_WebModule.Tests.AppHarness;
 
 namespace RT_WebModule.Tests
 {
@@ -62,8 +63,6 @@ namespace RT_WebModule.Tests
                 pm.AddEntity(new TransactionDetail { TransactionId = transaction.Id, Sku = "SKU-" + id + i, Quantity = 1 });
             }
         }
-
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         /// <summary>Runs the action (which starts the order load) and waits for the load to end.</summary>
         private void Reload(Action start)

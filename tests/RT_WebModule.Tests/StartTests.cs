@@ -1,11 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EntityServices.ViewModels;
@@ -13,16 +8,13 @@ using IdeaBlade.Persistence;
 using RT_WebModule.Prompts;
 using RT2_5.Models;
 using Xunit;
+using static RT_WebModule.Tests.AppHarness;
 
 namespace RT_WebModule.Tests
 {
     /// <summary>The load behind the licence check, and API Stats.</summary>
     public class StartTests
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
         private static bool TilesEnabled(MainForm form) =>
             Get<TileItem>(form, "tileViewIntegrations").Enabled && Get<TileItem>(form, "tileApiCallCount").Enabled;
 

@@ -1,45 +1,33 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
+using static RT_WebModule.Tests.AppHarness;
 
 namespace RT_WebModule.Tests
 {
     /// <summary>
-    /// The start through Program and MainForm, in a test process of its own: the program's end (Application.Exit) ends the
-    /// message loops of the whole process.
+    /// The start through Program and MainForm. The program's end (Application.Exit) ends the message loops of the whole
+    /// process: tests/run.sh runs each test class in a process of its own.
     /// </summary>
     public class ProgramStartTests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
         [Fact]
         public void StartShowsTheMainWindowThenTheRefusalAndEnds()
         {
-            var dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
-            var config = Path.GetFileName(Path.GetDirectoryName(dir));
-            var exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/LicenseServer/bin", config, "net48/LicenseServer.exe"));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = AppHarness.FreePort();
             Properties.Settings.Default.RT_Web_Api_Uri = $"http://127.0.0.1:{port}/";
             string title = null, message = null;
             bool? tiles = null;
-            using (var server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port {port}") { UseShellExecute = false, RedirectStandardOutput = true }))
+            using (var server = AppHarness.StartStandIn("LicenseServer", port))
             {
                 try
                 {
-                    server.StandardOutput.ReadLine();
                     var thread = new Thread(() =>
                     {
                         var timer = new System.Windows.Forms.Timer { Interval = 100 };
