@@ -121,7 +121,7 @@ namespace RT_CoreUi.Controls
         }
 
         /// <summary>
-        /// Catalogue products whose item Sku starts with the text, whose description holds it (as typed or in capitals),
+        /// Catalogue products whose item Sku starts with the text, whose description holds it (in any case),
         /// or whose barcode is the text, in Sku order.
         /// </summary>
         private List<viewProductListHO> Search(string text)
@@ -129,12 +129,12 @@ namespace RT_CoreUi.Controls
             var found = new List<viewProductListHO>();
             using (var service = new viewProductListHOService())
             {
-                var clauses = new List<(string, EntityQueryOp, object)> { (nameof(viewProductListHO.Barcode), EntityQueryOp.EQ, text) };
-                foreach (string value in new[] { text, text.ToUpperInvariant() }.Distinct())
+                var clauses = new List<(string, EntityQueryOp, object)>
                 {
-                    clauses.Add((nameof(viewProductListHO.SkuExtended), EntityQueryOp.Like, value + "%"));
-                    clauses.Add((nameof(viewProductListHO.Description), EntityQueryOp.Like, "%" + value + "%"));
-                }
+                    (nameof(viewProductListHO.Barcode), EntityQueryOp.EQ, text),
+                    (nameof(viewProductListHO.SkuExtended), EntityQueryOp.Like, text + "%"),
+                    (nameof(viewProductListHO.Description), EntityQueryOp.Like, "%" + text + "%")
+                };
                 foreach (var (column, op, value) in clauses)
                 {
                     var query = new RdbQuery(typeof(viewProductListHO));

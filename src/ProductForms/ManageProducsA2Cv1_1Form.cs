@@ -628,7 +628,7 @@ namespace RT_WebModule.ProductForms
 
                                             foreach (var variant in product.Variants)
                                             {
-                                                var mirror = children?.FirstOrDefault(f => f.Size1.IsEqual(variant.Size1ValueName) && f.Size2.IsEqual(variant.Size2ValueName) && f.Color.IsEqual(variant.ColorValueName));
+                                                var mirror = children?.FirstOrDefault(f => (f.Size1 ?? string.Empty).IsEqual(variant.Size1ValueName ?? string.Empty) && (f.Size2 ?? string.Empty).IsEqual(variant.Size2ValueName ?? string.Empty) && (f.Color ?? string.Empty).IsEqual(variant.ColorValueName ?? string.Empty));
 
                                                 if (mirror != null && !mirror.IsNullEntity)
                                                 {

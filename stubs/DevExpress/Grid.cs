@@ -349,8 +349,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void SetSource(object source)
         {
             var bs = source as BindingSource ?? own;
-            if (bs == own)
+            if (bs == own && own.DataSource != source)
             {
+                // through no list, so that a shorter list starts on its first row, not on the old list's position
+                own.DataSource = null;
                 own.DataSource = source;
             }
             if (grid.DataSource != bs)

@@ -26,7 +26,7 @@ namespace IdeaBlade.Persistence
         LE,
         /// <summary>In a list (value: an IEnumerable).</summary>
         In,
-        /// <summary>SQL LIKE pattern with % and _.</summary>
+        /// <summary>SQL LIKE pattern with % and _, compared without regard to case as the head office's data source does.</summary>
         Like,
         /// <summary>Is null (no value).</summary>
         IsNull,
@@ -93,7 +93,7 @@ namespace IdeaBlade.Persistence.Rdb
                     case EntityQueryOp.GE: return col + " >= " + P(c.Value);
                     case EntityQueryOp.LT: return col + " < " + P(c.Value);
                     case EntityQueryOp.LE: return col + " <= " + P(c.Value);
-                    case EntityQueryOp.Like: return col + " LIKE " + P(c.Value);
+                    case EntityQueryOp.Like: return col + " ILIKE " + P(c.Value);
                     case EntityQueryOp.IsNull: return col + " IS NULL";
                     case EntityQueryOp.IsNotNull: return col + " IS NOT NULL";
                     default:
@@ -120,7 +120,7 @@ namespace IdeaBlade.Persistence.Rdb
                     case EntityQueryOp.LE: return cmp <= 0;
                     case EntityQueryOp.Like:
                         return v != null && Regex.IsMatch(v.ToString(),
-                            "^" + Regex.Escape(c.Value.ToString()).Replace("%", ".*").Replace("_", ".") + "$", RegexOptions.Singleline);
+                            "^" + Regex.Escape(c.Value.ToString()).Replace("%", ".*").Replace("_", ".") + "$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
                     case EntityQueryOp.IsNull: return v == null;
                     case EntityQueryOp.IsNotNull: return v != null;
                     default: return v != null && ((List<object>)c.Value).Contains(v);

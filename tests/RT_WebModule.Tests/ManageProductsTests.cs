@@ -165,6 +165,7 @@ namespace RT_WebModule.Tests
             StartWithCart();
             Item("MPS-2", "MPS-2");
             Item("MPHAND", "MPHAND");
+            Item("MPSimple", "MPSimple");
             Item("MPX", "MPX-S", "S", "Red", "Tall");
             Item("MPX", "MPX-M", "M", "Red", "Tall");
             Item("MPNEW", "MPNEW-S", "S", "Blue");
@@ -174,7 +175,11 @@ namespace RT_WebModule.Tests
             var gvProducts = Get<GridView>(form, "gvProducts");
             var timer = Answer(new Dictionary<Type, Action<Form>>
             {
-                [typeof(RT_WebModule.Prompts.AsyncProductSearchForm)] = f => Pick(f, Get<LabelControl>(f, "lblInfo").Text.Contains("MP Tee") ? "MPX-S" : "MPHAND"),
+                [typeof(RT_WebModule.Prompts.AsyncProductSearchForm)] = f =>
+                {
+                    var info = Get<LabelControl>(f, "lblInfo").Text;
+                    Pick(f, info.Contains("MP Tee") ? "MPX-S" : info.StartsWith("Web product") ? "mpsimple" : "MPHAND");
+                },
                 [typeof(MessageBox)] = f => f.DialogResult = DialogResult.Yes,
                 [typeof(SelectProductsToPushA2Cv1_1)] = f =>
                 {
@@ -199,13 +204,6 @@ namespace RT_WebModule.Tests
                 Run(form, "btnAutoMatchProducts_Click");
                 Assert.Equal(_rt["MPS-2"], cart.WebProducts.Single(p => p.WebId == "5002").Variants.Single().RTProductId);
 
-                int simple1 = cart.WebProducts.FindIndex(p => p.WebId == "5001");
-                ClickRow(gvProducts, simple1);
-                var gvVariants = (GridView)gvProducts.GetDetailView(simple1, 0);
-                ClickRow(gvVariants, 0);
-                Call(form, "repoSearchVariant_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
-                Assert.Equal(_rt["MPHAND"], cart.WebProducts[simple1].Variants[0].RTProductId);
-
                 ClickRow(gvProducts, cart.WebProducts.IndexOf(tee));
                 Call(form, "repoSearchProduct_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
                 Assert.Equal(new long?[] { _rt["MPX-S"], _rt["MPX-M"] }, tee.Variants.Select(v => v.RTProductId));
@@ -213,6 +211,22 @@ namespace RT_WebModule.Tests
                 ClickRow(teeVariants, 1);
                 Call(form, "repoSearchVariant_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Delete)));
                 Assert.Null(tee.Variants[1].RTProductId);
+
+                // after the tee's second variant row, a click on a simple product's only variant row
+                int simple1 = cart.WebProducts.FindIndex(p => p.WebId == "5001");
+                ClickRow(gvProducts, simple1);
+                var gvVariants = (GridView)gvProducts.GetDetailView(simple1, 0);
+                ClickRow(gvVariants, 0);
+                Call(form, "repoSearchVariant_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
+                Assert.Equal(_rt["MPHAND"], cart.WebProducts[simple1].Variants[0].RTProductId);
+
+                // the search finds "MPSimple item" in another case; the simple product's variant (no sizes) takes the item (sizes '')
+                var simple3 = cart.WebProducts.Single(p => p.WebId == "5003");
+                ClickRow(gvProducts, cart.WebProducts.IndexOf(simple3));
+                Call(form, "repoSearchProduct_ButtonClick", null, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
+                Assert.Equal(_rt["MPSimple"], simple3.Variants.Single().RTProductId);
+
+                ClickRow(gvProducts, cart.WebProducts.IndexOf(tee));
                 ClickRow(teeVariants, 0);
                 Get<SimpleButton>(form, "btnMatchBasedOnThis").PerformClick();
                 Assert.Equal(_rt["MPX-M"], tee.Variants[1].RTProductId);
@@ -239,7 +253,7 @@ namespace RT_WebModule.Tests
             {
                 var saved = cart.WebProducts.SelectMany(p => p.Variants).Where(v => v.IsMapped).ToDictionary(v => v.RTProductId.Value, v => v.VariantId);
                 Assert.Equal(23, cart.WebProducts.Count);
-                Assert.Equal(new[] { "MPS-2", "MPHAND", "MPX-S", "MPX-M", "MPNEW-S", "MPNEW-M" }.Select(s => _rt[s]).OrderBy(o => o), saved.Keys.OrderBy(o => o));
+                Assert.Equal(new[] { "MPS-2", "MPHAND", "MPSimple", "MPX-S", "MPX-M", "MPNEW-S", "MPNEW-M" }.Select(s => _rt[s]).OrderBy(o => o), saved.Keys.OrderBy(o => o));
                 Assert.Equal("5102", saved[_rt["MPX-M"]]);
             }
         }
