@@ -667,15 +667,15 @@ namespace RT_WebModule
         }
 
         /// <summary>
-        /// This handler adds both event handlers again rather than removing them.
+        /// This handler removes both event handlers once the update has ended.
         /// </summary>
         void ad_UpdateCompleted(object sender, AsyncCompletedEventArgs e)
         {
             this.IsUpdateComplete = true;
             if (_appDeployment != null)
             {
-                _appDeployment.UpdateProgressChanged += new DeploymentProgressChangedEventHandler(ad_UpdateProgressChanged);
-                _appDeployment.UpdateCompleted += new System.ComponentModel.AsyncCompletedEventHandler(ad_UpdateCompleted);
+                _appDeployment.UpdateProgressChanged -= new DeploymentProgressChangedEventHandler(ad_UpdateProgressChanged);
+                _appDeployment.UpdateCompleted -= new System.ComponentModel.AsyncCompletedEventHandler(ad_UpdateCompleted);
             }
         }
 
@@ -710,8 +710,7 @@ namespace RT_WebModule
 
         /// <summary>
         /// On a save exception that IsConnectionException recognises, the save is retried up to
-        /// attemptCount more times. The retry result is not returned: the first failure's
-        /// SaveResult is returned instead.
+        /// attemptCount more times, and the retry's result is returned.
         /// </summary>
         internal SaveResult SaveChanges(int attemptCount = 3)
         {
@@ -752,7 +751,7 @@ namespace RT_WebModule
                 // other save error is returned without a retry.
                 if (IsConnectionException(pex) && attemptCount > 0)
                 {
-                    SaveChanges(attemptCount - 1);
+                    sr = SaveChanges(attemptCount - 1);
                 }
             }
             return sr;
@@ -899,6 +898,8 @@ namespace RT_WebModule
             {
                 if(this._webPushRequests == null)
                     this._webPushRequests = new List<a2cPushRequestData>();
+                // Items left over from a push that ended early are read again below.
+                this._webPushRequests.Clear();
 
                 if(this._qtySyncData == null)
                     this._qtySyncData = new List<WebQtySyncDataViewModel>();

@@ -24,12 +24,13 @@ namespace RT_WebModule
                 {
                     GlobalPM.Instance.StartRpcCall_Quantity();
                 }
-                timerQtyUpdate_Start();
             }
             catch (Exception exQ)
             {
                 LoggingService.Instance.LogException(exQ, GlobalPM.Instance.ExCoreInfo, false, nameof(timerQtyUpdate_Tick), "MainForm.cs", 372);
             }
+            // The timer starts again after a failed sync too, so the next tick retries it.
+            timerQtyUpdate_Start();
         }
 
 

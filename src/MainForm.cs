@@ -284,6 +284,9 @@ namespace RT_WebModule
                     _startUpResult.Continue = false;
                     _startUpResult.ShowMessage = true;
                     _startUpResult.MessageToShow = "No InvGroupId was found";
+                    XtraMessageBox.Show(_startUpResult.MessageToShow);
+                    _forceShutdownNoQuestionsAsked = true;
+                    Application.Exit();
                     return;
                 }
                 GlobalPM.Instance.InvGroup = invGroup;
@@ -295,6 +298,9 @@ namespace RT_WebModule
                     _startUpResult.Continue = false;
                     _startUpResult.ShowMessage = true;
                     _startUpResult.MessageToShow = "No Workstation was found matching the licence information";
+                    XtraMessageBox.Show(_startUpResult.MessageToShow);
+                    _forceShutdownNoQuestionsAsked = true;
+                    Application.Exit();
                     return;
                 }
                 GlobalPM.Instance.Workstation = myWorkstation;
@@ -326,6 +332,11 @@ namespace RT_WebModule
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo, false, nameof(MainForm_Load), "MainForm.cs", 253);
+                // The load did not end: the UI stays disabled and the timers are not started.
+                XtraMessageBox.Show(ex.Message);
+                _forceShutdownNoQuestionsAsked = true;
+                Application.Exit();
+                return;
             }
 
 

@@ -38,11 +38,10 @@ namespace RT_WebModule
                     catch (AbandonedMutexException)
                     {
                         // Reached when WaitOne reports that a previous owner exited without
-                        // releasing the mutex.
+                        // releasing the mutex. This process owns it now, so the program runs.
                         lockTaken = true;
 
-                        XtraMessageBox.Show("Another instance is already running!");
-                        Application.Exit();
+                        CheckAndRunApp(mutex);
                     }
                     finally
                     {

@@ -30,6 +30,7 @@ namespace RT_WebModule.Api2Cart_v1_1
         private List<a2cWarehouseViewModel> _a2cWarehouses;
         private List<a2cOrderViewModel> _webOrders;
         private System.Collections.ObjectModel.ObservableCollection<GeneralLookupViewModel> _webStatuses;
+        private bool _cartChosenWhilePulling;
 
         #endregion MemberVariables
 
@@ -111,6 +112,13 @@ namespace RT_WebModule.Api2Cart_v1_1
         {
             try
             {
+                // A cart chosen while a pull runs is taken once that pull has ended.
+                if (bgwPullOrders.IsBusy)
+                {
+                    _cartChosenWhilePulling = true;
+                    return;
+                }
+
                 var cartIdStr = lookupCartCreds.EditValue?.ToString();
                 if (long.TryParse(cartIdStr, out long cartId))
                 {
@@ -217,6 +225,13 @@ namespace RT_WebModule.Api2Cart_v1_1
         {
             try
             {
+                if (_cartChosenWhilePulling)
+                {
+                    _cartChosenWhilePulling = false;
+                    lookupCartCreds_EditValueChanged(sender, e);
+                    return;
+                }
+
                 _currentCart.WebOrders.Clear();
                 _currentCart.WebOrders.AddRange(_webOrders.ToList());
 

@@ -204,7 +204,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                     // RawResponse is read from a static member straight after the call, so it
                     // holds the response of the most recent a2cCart_v1_1 request.
                     memoRequest.Text = a2cCart_v1_1.RawResponse;
-                    result += $"{Environment.NewLine}Retrieved CartInfo Count: { cartList.Count }";
+                    result += $"{Environment.NewLine}Retrieved CartInfo Count: { cartList?.Count }";
                     if (cartList?.Count > 0)
                     {
                         foreach (RT2_5.Models.Api2Cart_v1_1.Json.cart obj in cartList)
@@ -252,7 +252,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                     // logging service.
                     List<Json.Carrier_Info> shippingMethodList = a2cCart_v1_1.info_carriers(_currentCart.API, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
                     memoRequest.Text = a2cCart_v1_1.RawResponse;
-                    result += $"{Environment.NewLine}Retrieved Shipping Method Count: { shippingMethodList.Count }";
+                    result += $"{Environment.NewLine}Retrieved Shipping Method Count: { shippingMethodList?.Count }";
                     if (shippingMethodList?.Count > 0)
                     {
                         foreach (Json.Carrier_Info obj in shippingMethodList)
@@ -294,7 +294,7 @@ namespace RT_WebModule.Api2Cart_v1_1
 
                     List<warehouse> warehouseList = a2cCart_v1_1.info_warehouses(_currentCart.API, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
                     memoRequest.Text = a2cCart_v1_1.RawResponse;
-                    result += $"{Environment.NewLine}Retrieved Warehouse Count: { warehouseList.Count }";
+                    result += $"{Environment.NewLine}Retrieved Warehouse Count: { warehouseList?.Count }";
 
                     // The view models are built before the count check, so the grid is rebound on
                     // every call, including to an empty result.
@@ -381,7 +381,7 @@ namespace RT_WebModule.Api2Cart_v1_1
 
                     // Save Raw for debugging
                     result += $"{Environment.NewLine}Retrieved Order Count: { getOrders?.OrderList?.Count ?? -1 }";
-                    memoRequest.Text = getOrders.RawResponse;
+                    memoRequest.Text = getOrders?.RawResponse;
 
                     if (getOrders?.OrderList?.Count > 0)
                     {
@@ -468,11 +468,10 @@ namespace RT_WebModule.Api2Cart_v1_1
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
-                memoResult.Text = ex.Message;
+                result = ex.Message;
             }
 
-            // This runs after the catch, so an exception message written there is replaced by the
-            // progress text built so far.
+            // This runs after the catch, so an exception message set there is what is shown.
             memoResult.Text = result;
         }
 
@@ -496,7 +495,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                     };
 
                     a2cResponse getProds = a2cProduct.list(_currentCart.API, reqParams);
-                    memoRequest.Text = getProds.RawResponse;
+                    memoRequest.Text = getProds?.RawResponse;
 
                     // Process Results
                     result += $"{Environment.NewLine}Retrieved Product Count: { getProds?.ProductList?.Count ?? -1 }";
@@ -596,6 +595,7 @@ namespace RT_WebModule.Api2Cart_v1_1
             catch (Exception ex)
             {
                 LoggingService.Instance.LogException(ex, GlobalPM.Instance.ExCoreInfo);
+                memoResult.Text = ex.Message;
             }
         }
 
@@ -663,9 +663,9 @@ namespace RT_WebModule.Api2Cart_v1_1
                                     var rtProduct = _rtProductVMs.FirstOrDefault(f => Equals(f.SkuExtended, variant.VariantModel));
                                     if (rtProduct != null)
                                     {
-                                        // Each click appends another local product to RTProduct.
-                                        // It does not replace the ones already there.
-                                        variant.RTProduct.Add(rtProduct);
+                                        // A local product already linked to the variant is not
+                                        // added again when the match is clicked twice.
+                                        if (!variant.RTProduct.Contains(rtProduct)) variant.RTProduct.Add(rtProduct);
                                         variant.RTProductId = rtProduct.ProductId;
                                         // Skips the attribute match once a SKU match is found.
                                         continue;
@@ -680,7 +680,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                                                                                   Equals(f.Color, variant.ColorValueName ?? string.Empty));
                                     if (rtProduct != null)
                                     {
-                                        variant.RTProduct.Add(rtProduct);
+                                        if (!variant.RTProduct.Contains(rtProduct)) variant.RTProduct.Add(rtProduct);
                                         variant.RTProductId = rtProduct.ProductId;
                                         continue;
                                     }

@@ -311,19 +311,23 @@ namespace RT_WebModule.ConfigForms
 
 
                 // All provider, credential, warehouse and carrier changes go through this one
-                // SaveChanges call. If the result is not Ok, the form stays open and no message is
-                // shown.
+                // SaveChanges call. If the result is not Ok, the form stays open and says so.
                 var result = GlobalPM.Instance.PersistenceManager.SaveChanges();
                 if (result?.Ok ?? false)
                 {
                     XtraMessageBox.Show("Changes Saved");
                     DialogResult = DialogResult.OK;
                 }
+                else
+                {
+                    XtraMessageBox.Show("Problem saving changes");
+                }
 
             }
 			catch (Exception x)
 			{
 				LoggingService.Instance.LogException(x, GlobalPM.Instance.ExCoreInfo);
+				XtraMessageBox.Show(x.Message);
 			}
         }
 
@@ -415,8 +419,6 @@ namespace RT_WebModule.ConfigForms
 				return;
 			}
 
-			// SyncOrderIntervalMinutes and SyncQtyIntervalMinutes are not set here. After
-			// switching away from Api2Cart v1.1 they keep the visibility they had before.
 			propGridProvider.GetRowByFieldName("Selected").Visible = true;
 			propGridProvider.GetRowByFieldName("MerchantId").Visible = true;
 			propGridProvider.GetRowByFieldName("Password").Visible = _currentProps?.UseURL ?? false;
@@ -425,6 +427,8 @@ namespace RT_WebModule.ConfigForms
 			propGridProvider.GetRowByFieldName("UseURL").Visible = true;
 			propGridProvider.GetRowByFieldName("WebStoreURL").Visible = true;
 			propGridProvider.GetRowByFieldName("PollIntervalInMinutes").Visible = true;
+			propGridProvider.GetRowByFieldName("SyncOrderIntervalMinutes").Visible = false;
+			propGridProvider.GetRowByFieldName("SyncQtyIntervalMinutes").Visible = false;
 			propGridProvider.GetRowByFieldName("PushStoreQuantities").Visible = true;
 			propGridProvider.GetRowByFieldName("PullWebOrders").Visible = true;
 			propGridProvider.GetRowByFieldName("Disabled").Visible = false;
@@ -527,7 +531,7 @@ namespace RT_WebModule.ConfigForms
 								// return_message, but only when that message is not blank.
 								cart.IsValid = true;
 
-								var warehouses = response.result?.warehouses.ToList();
+								var warehouses = response.result?.warehouses?.ToList();
 								if (warehouses?.Count > 0)
 								{
 									foreach (var item in warehouses)
@@ -551,6 +555,7 @@ namespace RT_WebModule.ConfigForms
 										{
 											tmp = new a2cWarehouseViewModel(item);
 											tmp.IsDefault = false;
+											tmp.Api2CartCredId = cart.Id;
 											// A new warehouse goes into both _a2cWarehouses and
 											// cart.Warehouses. Save walks cart.Warehouses only, so
 											// that list is the one that decides what gets
@@ -579,6 +584,7 @@ namespace RT_WebModule.ConfigForms
 										if (tmp == null)
 										{
 											tmp = new a2cWarehouseViewModel();
+											tmp.Api2CartCredId = cart.Id;
 											_a2cWarehouses.Add(tmp);
 											cart.Warehouses.Add(tmp);
 										}
@@ -615,6 +621,13 @@ namespace RT_WebModule.ConfigForms
 										{
 											tmp = new a2cCarrierViewModel(item);
 											cart.CarrierInfo.Add(tmp);
+											// The pickup carrier dropdown lists _a2cCarriers of the
+											// warehouse's credential and keeps the carrier's Id, so a
+											// new carrier gets its entity and credential here.
+											tmp.Entity = A2Cv1_1_Carrier.Create(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+											tmp.Entity.WebProviderId = cart.WebStoreProviderId;
+											tmp.Entity.Api2CartCredId = tmp.Api2CartCredId = cart.Id;
+											_a2cCarriers.Add(tmp);
 										}
 									}
 								}

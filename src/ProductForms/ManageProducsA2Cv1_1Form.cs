@@ -44,6 +44,7 @@ namespace RT_WebModule.ProductForms
         private List<RT2_5.Models.Unmapped.Api2CartVariantMapping> _mappedItems;
         private Dictionary<long, ProductViewModel> _rtProductDictionary;
         private Exception _rpcException;
+        private bool _cartChosenWhileLoading;
 
         /// <summary>
         /// All buttons stay disabled until the catalogue load finishes, because matching and
@@ -109,13 +110,19 @@ namespace RT_WebModule.ProductForms
         {
             try
             {
+                // A cart chosen while a load runs is taken once that load has ended, so the
+                // running load keeps reading and filling its own cart.
+                if (bgwLoadA2CProducts.IsBusy)
+                {
+                    _cartChosenWhileLoading = true;
+                    return;
+                }
+
                 var cartIdStr = lookupCartCreds.EditValue?.ToString();
 
                 if (long.TryParse(cartIdStr, out long cartId))
                 {
                     _currentCart = GlobalWM.Instance.ValidCartCreds.FirstOrDefault(f => f.Id.Equals(cartId));
-                    // RunWorkerAsync throws while the previous load is still running, so switching
-                    // carts quickly ends in the catch block and only logs.
                     bgwLoadA2CProducts.RunWorkerAsync();
                 }
                 else
@@ -405,7 +412,7 @@ namespace RT_WebModule.ProductForms
                             if (defVariant != null)
                             {
                                 defVariant.Barcode = webProduct.u_upc;
-                                defVariant.Model = webProduct.name;
+                                defVariant.Model = webProduct.u_model;
                                 defVariant.Price = webProduct.price;
                                 defVariant.Sku = webProduct.u_sku;
                             }
@@ -741,9 +748,10 @@ namespace RT_WebModule.ProductForms
                         if (autoResults?.Exception != null)
                         {
                             _rpcException = autoResults.Exception;
-                            // An RPC failure stops all further batches. _mappedItems keeps
-                            // whatever it held before, and the completed handler shows the stored
+                            // An RPC failure stops all further batches. _mappedItems takes the
+                            // earlier batches' matches, and the completed handler shows the stored
                             // exception.
+                            _mappedItems = items.Where(w => w.RtProductId > -1).ToList();
                             return;
                         }
 
@@ -764,6 +772,7 @@ namespace RT_WebModule.ProductForms
                         if (autoResults?.Exception != null)
                         {
                             _rpcException = autoResults.Exception;
+                            _mappedItems = items.Where(w => w.RtProductId > -1).ToList();
                             return;
                         }
 
@@ -1125,6 +1134,13 @@ namespace RT_WebModule.ProductForms
         {
             try
             {
+                if (_cartChosenWhileLoading)
+                {
+                    _cartChosenWhileLoading = false;
+                    lookupCartCreds_EditValueChanged(sender, e);
+                    return;
+                }
+
                 bsProducts.DataSource = _currentCart?.WebProducts ?? new List<a2cProductViewModel>();
                 gvProducts.RefreshData();
             }

@@ -210,6 +210,8 @@ namespace RT_WebModule.ProductForms
     {
       try
       {
+        // A click while a push runs is ignored, so the running push keeps its lists.
+        if (bgwPushitems.IsBusy) return;
         // The selection is captured on the UI thread before the worker starts. Grid edits made
         // during the push therefore don't change what gets uploaded.
         _selectedItems = _rtProducts.Where(w => w.Selected).ToList();
@@ -348,8 +350,7 @@ namespace RT_WebModule.ProductForms
                 lstParentIds = new List<string>();
                 lstParentIds.Add(parentId);
                 // RetrieveNewProductInfo writes its results to fields instead of returning them.
-                // If it fails, those fields keep the previous style's data, and that data would
-                // then be linked again below.
+                // It empties them first, so a failed read links nothing of the previous style.
                 RetrieveNewProductInfo(lstParentIds);
                 //loop through the products just created and read back from the store
                 if (_retrievedProducts?.Count > 0)
@@ -369,11 +370,10 @@ namespace RT_WebModule.ProductForms
                       {
                         var dtoVariant = variant;
                         // A store variant is linked to a shop row only when Size1, Size2 and Color
-                        // all match exactly. A row with any of these null never matches, so that
-                        // variant is added with no RTProductId.
+                        // all match exactly. A null value counts as an empty one.
                         var vmVariant = variants.FirstOrDefault(f =>
-                          (f.Size1?.Equals(dtoVariant.Size1ValueName) ?? false) &&
-                          (f.Size2?.Equals(dtoVariant.Size2ValueName) ?? false) && (f.Color?.Equals(dtoVariant.ColorValueName) ?? false));
+                          (f.Size1 ?? string.Empty).Equals(dtoVariant.Size1ValueName ?? string.Empty) &&
+                          (f.Size2 ?? string.Empty).Equals(dtoVariant.Size2ValueName ?? string.Empty) && (f.Color ?? string.Empty).Equals(dtoVariant.ColorValueName ?? string.Empty));
                         if (vmVariant != null)
                         {
                           variant.RTProductId = vmVariant.ProductId;
@@ -435,6 +435,8 @@ namespace RT_WebModule.ProductForms
     /// </summary>
     private void RetrieveNewProductInfo(List<string> webIds)
     {
+      _retrievedProducts = new List<Product>();
+      _retrievedVariants = new List<Children>();
       try
       {
         var IdsCSV = string.Join(",", webIds);

@@ -4,9 +4,13 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.RT_Web_Api_Models;
 using IdeaBlade.Persistence;
+using Npgsql;
 using RT2_5.Models;
 using Xunit;
 
@@ -54,6 +58,57 @@ namespace RT_WebModule.Tests
         public static T Get<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        /// <summary>Runs SQL on the test database with values @p0, @p1, ...; its first value back.</summary>
+        public static object Sql(string sql, params object[] values)
+        {
+            using (var connection = Open())
+            {
+                var command = new NpgsqlCommand(sql, connection);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+                }
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A connection to the test database that holds the table locked until it is disposed.</summary>
+        public static NpgsqlConnection Lock(string table)
+        {
+            var connection = Open();
+            new NpgsqlCommand($"BEGIN; LOCK TABLE {table} IN ACCESS EXCLUSIVE MODE", connection).ExecuteNonQuery();
+            return connection;
+        }
+
+        /// <summary>True while another session's query waits for a lock.</summary>
+        public static bool Blocked(NpgsqlConnection connection) =>
+            (long)new NpgsqlCommand("SELECT count(*) FROM pg_locks WHERE NOT granted", connection).ExecuteScalar() > 0;
+
+        /// <summary>Makes the test database refuse writes on new connections, or take them again.</summary>
+        public static void ReadOnly(bool on)
+        {
+            using (var connection = Open())
+            {
+                new NpgsqlCommand("SET default_transaction_read_only = off", connection).ExecuteNonQuery();
+                new NpgsqlCommand($"DO $$BEGIN EXECUTE format('ALTER DATABASE %I {(on ? "SET" : "RESET")} default_transaction_read_only{(on ? " = on" : "")}', current_database()); END$$", connection).ExecuteNonQuery();
+            }
+            NpgsqlConnection.ClearAllPools();
+        }
+
+        /// <summary>Left-clicks a row of a grid view in the given column, or else in its first column without an editor.</summary>
+        public static void ClickRow(GridView view, int row, string fieldName = null)
+        {
+            var grid = Get<DataGridView>(view, "grid");
+            int col = grid.Columns.Cast<DataGridViewColumn>().First(c => fieldName == null
+                ? ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).ColumnEdit == null : ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == fieldName).Index;
+            grid.CurrentCell = grid[col, row];
+            var args = new DataGridViewCellMouseEventArgs(col, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            grid.GetType().GetMethod("OnCellMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
+            grid.GetType().GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
+            Application.DoEvents();
+            Application.DoEvents();
+        }
+
         /// <summary>A port on 127.0.0.1 that nothing listens on.</summary>
         public static int FreePort()
         {
@@ -74,6 +129,13 @@ namespace RT_WebModule.Tests
             // The stand-in writes one line once it listens.
             server.StandardOutput.ReadLine();
             return server;
+        }
+
+        private static NpgsqlConnection Open()
+        {
+            var connection = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["default"].ConnectionString);
+            connection.Open();
+            return connection;
         }
 
         private static void MakeCompany()

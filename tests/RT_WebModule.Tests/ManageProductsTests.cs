@@ -9,8 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Api2Cart_v1_1.Models;
 using IdeaBlade.Persistence;
-using IdeaBlade.Util;
-using Npgsql;
 using RT2_5.Models;
 using RT2_5.Models.Api2Cart_v1_1.RequestJson;
 using RT_WebModule.ProductForms;
@@ -47,20 +45,6 @@ namespace RT_WebModule.Tests
             }
         }
 
-        private static object Sql(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection(IdeaBladeConfig.Instance.RdbKeys[0].Connection))
-            {
-                connection.Open();
-                var command = new NpgsqlCommand(sql, connection);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    command.Parameters.AddWithValue("p" + i, values[i]);
-                }
-                return command.ExecuteScalar();
-            }
-        }
-
         /// <summary>Adds a catalogue item with stock 4 + 1 in the store's group.</summary>
         private void Item(string style, string item, string size1 = "", string color = "", string size2 = "")
         {
@@ -93,19 +77,6 @@ namespace RT_WebModule.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
-        }
-
-        /// <summary>Left-clicks a row of a grid view in its first column without buttons (focusing it and showing its details).</summary>
-        private static void ClickRow(GridView view, int row)
-        {
-            var grid = Get<DataGridView>(view, "grid");
-            int col = grid.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).ColumnEdit == null).Index;
-            grid.CurrentCell = grid[col, row];
-            var args = new DataGridViewCellMouseEventArgs(col, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-            Call(grid, "OnCellMouseDown", args);
-            Call(grid, "OnCellMouseClick", args);
-            Wait(() => true);
-            Application.DoEvents();
         }
 
         /// <summary>Answers each dialog of the given type once it shows.</summary>
@@ -168,8 +139,9 @@ namespace RT_WebModule.Tests
             Item("MPSimple", "MPSimple");
             Item("MPX", "MPX-S", "S", "Red", "Tall");
             Item("MPX", "MPX-M", "M", "Red", "Tall");
-            Item("MPNEW", "MPNEW-S", "S", "Blue");
-            Item("MPNEW", "MPNEW-M", "M", "Blue");
+            // a style whose items have no second size
+            Item("MPNEW", "MPNEW-S", "S", "Blue", null);
+            Item("MPNEW", "MPNEW-M", "M", "Blue", null);
             var form = Open(_cart.Id);
             var cart = GlobalWM.Instance.ValidCartCreds.Single(c => c.Id == _cart.Id);
             var gvProducts = Get<GridView>(form, "gvProducts");
@@ -255,6 +227,45 @@ namespace RT_WebModule.Tests
                 Assert.Equal(23, cart.WebProducts.Count);
                 Assert.Equal(new[] { "MPS-2", "MPHAND", "MPSimple", "MPX-S", "MPX-M", "MPNEW-S", "MPNEW-M" }.Select(s => _rt[s]).OrderBy(o => o), saved.Keys.OrderBy(o => o));
                 Assert.Equal("5102", saved[_rt["MPX-M"]]);
+            }
+        }
+
+        [Fact]
+        public void ACartChosenWhileALoadRunsIsLoadedOnceItEnds()
+        {
+            StartWithCart();
+            var other = A2Cv1_1_Creds.Create(GlobalPM.Instance.PersistenceManager, null, null);
+            other.WebStoreProviderId = AppHarness.ProviderId;
+            other.IsValid = true;
+            var stored = A2Cv1_1_Product.Create(GlobalPM.Instance.PersistenceManager, null, null);
+            stored.WebStoreProviderId = AppHarness.ProviderId;
+            stored.Api2CartCredId = other.Id;
+            stored.WebId = "MP-OTHER";
+            Assert.True(GlobalPM.Instance.SaveChanges().Ok);
+            GlobalWM.Instance.LoadActiveWebStoreProvider();
+            try
+            {
+                using (var form = Open(_cart.Id))
+                {
+                    var lookup = Get<LookUpEdit>(form, "lookupCartCreds");
+                    using (var held = AppHarness.Lock("a2cv1_1_product"))
+                    {
+                        lookup.EditValue = other.Id;
+                        Wait(() => AppHarness.Blocked(held));
+                        lookup.EditValue = _cart.Id;
+                    }
+                    var worker = Get<System.ComponentModel.BackgroundWorker>(form, "bgwLoadA2CProducts");
+                    Wait(() => !worker.IsBusy);
+                    var carts = GlobalWM.Instance.ValidCartCreds;
+                    Assert.Equal(new[] { "MP-OTHER" }, carts.Single(c => c.Id == other.Id).WebProducts.Select(p => p.WebId));
+                    Assert.Empty(carts.Single(c => c.Id == _cart.Id).WebProducts);
+                    Assert.Same(carts.Single(c => c.Id == _cart.Id).WebProducts, Get<BindingSource>(form, "bsProducts").DataSource);
+                }
+            }
+            finally
+            {
+                other.IsValid = false;
+                GlobalPM.Instance.SaveChanges();
             }
         }
 

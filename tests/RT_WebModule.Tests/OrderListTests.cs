@@ -18,12 +18,13 @@ namespace RT_WebModule.Tests
 {
     /// <summary>
     /// Manage Web Orders on a cart with orders made in rt_test: A (In Progress, 5 days ago, two transactions), B (Complete,
-    /// 10 days ago), C (Cancelled, 3 days ago), D (In Progress, 60 days ago).
+    /// 10 days ago), C (Cancelled, 3 days ago), D (In Progress, 60 days ago); and another cart with order E.
     /// </summary>
     public class OrderListTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly A2Cv1_1_Creds _cart;
+        private readonly A2Cv1_1_Creds _otherCart;
         private readonly Api2CartV1_1OrderList _form;
 
         public OrderListTests()
@@ -33,28 +34,32 @@ namespace RT_WebModule.Tests
             _cart = A2Cv1_1_Creds.Create(pm, null, null);
             _cart.WebStoreProviderId = AppHarness.ProviderId;
             _cart.IsValid = true;
+            _otherCart = A2Cv1_1_Creds.Create(pm, null, null);
+            _otherCart.WebStoreProviderId = AppHarness.ProviderId;
+            _otherCart.IsValid = true;
             Order("A", 5, "In Progress", 2);
             Order("B", 10, "Complete", 1);
             Order("C", 3, "Cancelled", 1);
             Order("D", 60, "In Progress", 1);
+            Order("E", 1, "In Progress", 1, _otherCart);
             Assert.True(pm.SaveChanges().Ok);
             GlobalWM.Instance.LoadActiveWebStoreProvider();
             _form = new Api2CartV1_1OrderList(null);
             _form.Show();
-            Reload(() => Get<Control>(_form, "lookupCartCreds").GetType().GetProperty("EditValue").SetValue(Get<Control>(_form, "lookupCartCreds"), _cart.Id));
+            Reload(() => SetCart(_cart));
         }
 
         public void Dispose()
         {
             _form.Dispose();
-            _cart.IsValid = false;
+            _cart.IsValid = _otherCart.IsValid = false;
             GlobalPM.Instance.SaveChanges();
         }
 
-        private void Order(string id, int daysAgo, string status, int transactions)
+        private void Order(string id, int daysAgo, string status, int transactions, A2Cv1_1_Creds cart = null)
         {
             var pm = GlobalPM.Instance.PersistenceManager;
-            var order = new Api2Cart_Order { WebStoreProviderId = AppHarness.ProviderId, Api2CartCredId = _cart.Id, WebId = id, Status = status, WebCreateDate = DateTime.Today.AddDays(-daysAgo) };
+            var order = new Api2Cart_Order { WebStoreProviderId = AppHarness.ProviderId, Api2CartCredId = (cart ?? _cart).Id, WebId = id, Status = status, WebCreateDate = DateTime.Today.AddDays(-daysAgo) };
             pm.AddEntity(order);
             for (int i = 0; i < transactions; i++)
             {
@@ -84,6 +89,12 @@ namespace RT_WebModule.Tests
                 Application.DoEvents();
             }
             worker.RunWorkerCompleted -= handler;
+        }
+
+        private void SetCart(A2Cv1_1_Creds cart)
+        {
+            var lookup = Get<Control>(_form, "lookupCartCreds");
+            lookup.GetType().GetProperty("EditValue").SetValue(lookup, cart.Id);
         }
 
         private a2cOrderViewModel[] Orders() => ((IList)Get<BindingSource>(_form, "bsWebOrders").List).Cast<a2cOrderViewModel>().OrderBy(o => o.WebId).ToArray();
@@ -148,6 +159,23 @@ namespace RT_WebModule.Tests
             Assert.Equal("BD", Refresh(90, 7, false));
             Assert.Equal("B", Refresh(10, 10, false));
             Assert.Equal(string.Empty, Refresh(2, 0, false));
+        }
+
+        [Fact]
+        public void ACartChosenWhileAPullRunsIsListedOnceItEnds()
+        {
+            using (var held = AppHarness.Lock("api2cart_order"))
+            {
+                _form.GetType().GetMethod("btnRefresh_Click", Any).Invoke(_form, new object[] { null, EventArgs.Empty });
+                var watch = Stopwatch.StartNew();
+                while (!AppHarness.Blocked(held))
+                {
+                    Assert.True(watch.Elapsed.TotalSeconds < 30, "timed out");
+                }
+                SetCart(_otherCart);
+            }
+            Reload(() => { });
+            Assert.Equal("E", string.Concat(Orders().Select(o => o.WebId)));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -71,23 +72,56 @@ namespace RT_WebModule.Tests
                 pm.AddEntity(new CompanyInfo { CompanyCode = -1, CompanyName = "Not a company" });
                 Assert.True(pm.SaveChanges().Ok);
             }
-            using (var form = AppHarness.Start(companyCode: 0))
-            {
-                Assert.True(GlobalPM.Instance.CompanyCode > 0);
-            }
-            using (var form = AppHarness.Start("No such workstation"))
-            {
-                Assert.False(TilesEnabled(form));
-            }
-            using (var form = AppHarness.Start(invGroupId: -5))
-            {
-                Assert.False(TilesEnabled(form));
-            }
             using (var form = AppHarness.Start(invGroupId: groupId))
             {
                 Assert.True(TilesEnabled(form));
                 Assert.Equal(groupId, GlobalPM.Instance.InvGroup.InvGroupId);
             }
+            LoadOnItsOwnThread(() => AppHarness.Start(companyCode: 0));
+            Assert.True(GlobalPM.Instance.CompanyCode > 0);
+
+            // A missing workstation or group, or a failed load, is shown and ends the program with the window disabled.
+            Assert.Equal(("No Workstation was found matching the licence information", false), LoadOnItsOwnThread(() => AppHarness.Start("No such workstation")));
+            Assert.Equal(("No InvGroupId was found", false), LoadOnItsOwnThread(() => AppHarness.Start(invGroupId: -5)));
+            var failed = LoadOnItsOwnThread(() =>
+            {
+                var form = new MainForm();
+                form.LoadBehindLicence(null, null, string.Empty, Stopwatch.StartNew());
+                return form;
+            });
+            Assert.False(failed.Tiles);
+            Assert.Contains("Object reference", failed.Message);
+        }
+
+        /// <summary>
+        /// Runs a load on a thread of its own, whose message loops the program's end (Application.Exit) ends; its message
+        /// box is closed and kept, with whether the tiles were enabled.
+        /// </summary>
+        private static (string Message, bool Tiles) LoadOnItsOwnThread(Func<MainForm> load)
+        {
+            string message = null;
+            bool tiles = false;
+            var thread = new System.Threading.Thread(() =>
+            {
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                        message = box == null ? message : Get<string>(box, "msgbox_text");
+                        box?.Close();
+                    };
+                    timer.Start();
+                    using (var form = load())
+                    {
+                        tiles = TilesEnabled(form);
+                    }
+                }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000), "the load did not end");
+            return (message, tiles);
         }
 
         [Fact]

@@ -141,6 +141,52 @@ namespace RT_WebModule.Tests
         }
 
         [Fact]
+        public void ItemsLeftByAPushWhoseSaveFailedAreQueuedOnce()
+        {
+            var shirt = Stock("1001", "3001");
+            GlobalPM.Instance.CreateQtyPushRequests(Enumerable.Range(0, 11).Select(i => new a2cQtyAdjustAmount
+            {
+                ProductId = _id + i, InvGroupId = GlobalPM.Instance.InvGroupId, IncreaseQty = 1
+            }).ToList());
+            // The first page is pushed, but marking it processed fails: the push ends with one item left.
+            AppHarness.ReadOnly(true);
+            try
+            {
+                Tick("timerQtyUpdate_Tick");
+                Pump(Pushed);
+            }
+            finally
+            {
+                AppHarness.ReadOnly(false);
+            }
+            Tick("timerQtyUpdate_Tick");
+            Pump(Pushed);
+
+            Assert.Equal(shirt + 11, Stock("1001", "3001"));
+        }
+
+        [Fact]
+        public void AQuantitySyncThatFailsStartsTheTimerAgain()
+        {
+            var provider = GlobalWM.Instance.WebStoreProvider.Entity;
+            provider.PushStoreQuantities = true;
+            Request(11, adjust: 2);
+            Request(11, set: 9);
+            // The set request marks the adjustment before it processed, and that save fails.
+            AppHarness.ReadOnly(true);
+            try
+            {
+                Tick("timerQtyUpdate_Tick");
+                Assert.True(AppHarness.Get<System.Windows.Forms.Timer>(_form, "timerQtyUpdate").Enabled);
+            }
+            finally
+            {
+                AppHarness.ReadOnly(false);
+                provider.PushStoreQuantities = false;
+            }
+        }
+
+        [Fact]
         public void OrderTickStoresTheCartsNewerOrdersAndCountsThemForApiStats()
         {
             var calls = GlobalPM.Instance.WebTotalApiCalls;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using EntityServices.Api2Cart_v1_1.Models;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
@@ -89,6 +90,13 @@ namespace RT_WebModule.Tests
                     form.BeginInvoke(new Action(() =>
                     {
                         cred = AddAndTest(form, Api2CartServerFixture.StoreKey);
+                        // the new store's first warehouse takes a carrier that TEST found
+                        AppHarness.ClickRow((GridView)Get(form, "gvCartCreds"), ((IList)Get(form, "_cartCreds")).Count - 1);
+                        var warehouses = (GridView)Get(form, "gvWarehouses");
+                        AppHarness.ClickRow(warehouses, 0, "DefaultCarrierId");
+                        var editor = warehouses.ActiveEditor as DevExpress.XtraEditors.LookUpEdit;
+                        var carriers = (editor?.Properties.DataSource as IEnumerable)?.Cast<a2cCarrierViewModel>();
+                        if (editor != null) editor.EditValue = carriers?.FirstOrDefault(c => c.CarrierId == "USPS")?.Id;
                         Run(form, "btnSave_Click");
                     }));
                 }
@@ -106,6 +114,7 @@ namespace RT_WebModule.Tests
             Assert.Equal(new[] { "11", "12" }, warehouses.Select(w => w.WebId).OrderBy(w => w));
             var carriers = pm.GetEntities<A2Cv1_1_Carrier>(QueryStrategy.DataSourceThenCache).Where(c => c.Api2CartCredId == cred.Id);
             Assert.Equal(new[] { "UPS", "USPS" }, carriers.Select(c => c.CarrierId).OrderBy(c => c));
+            Assert.Equal(carriers.Single(c => c.CarrierId == "USPS").Id, warehouses.Single(w => w.WebId == "11").DefaultCarrierId);
             Assert.Contains(GlobalWM.Instance.ValidCartCreds, c => c.Id == cred.Id);
         }
 
@@ -167,6 +176,11 @@ namespace RT_WebModule.Tests
                 Assert.Equal(new[] { "11:Main:42", "12:Outlet:" }, cred.Warehouses.Select(w => $"{w.WebId}:{w.WebName}:{w.InvGroupId}"));
                 Assert.DoesNotContain(cred.Warehouses, w => w.IsDefault);
                 Assert.Equal(new[] { "UPS", "USPS" }, cred.CarrierInfo.Select(c => c.CarrierId));
+
+                // A single-store cart reports no warehouses: its store becomes the default warehouse.
+                var legacy = AddAndTest(form, "store-key-legacy");
+                Assert.Equal(new[] { "7:Default:True" }, legacy.Warehouses.Select(w => $"{w.WebId}:{w.WebName}:{w.IsDefault}"));
+                Assert.Equal(new[] { "DHL" }, legacy.CarrierInfo.Select(c => c.CarrierId));
             }
         }
     }
