@@ -90,8 +90,8 @@ namespace RT_WebModule.ProductForms
         }
 
         /// <summary>
-        /// Close is disabled along with the work buttons, so the form cannot be dismissed while a
-        /// background worker is still writing to its lists.
+        /// Close and the cart lookup are disabled along with the work buttons, so the form cannot be
+        /// dismissed, nor another cart chosen, while a background worker is still writing to its lists.
         /// </summary>
         private void SetUIEnabled(bool status)
         {
@@ -100,6 +100,7 @@ namespace RT_WebModule.ProductForms
             btnAutoMatchProducts.Enabled = status;
             btnPushRtProducts.Enabled = status;
             btnClose.Enabled = status;
+            lookupCartCreds.Enabled = status;
         }
 
         /// <summary>

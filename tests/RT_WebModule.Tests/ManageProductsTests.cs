@@ -260,6 +260,10 @@ namespace RT_WebModule.Tests
                     Assert.Equal(new[] { "MP-OTHER" }, carts.Single(c => c.Id == other.Id).WebProducts.Select(p => p.WebId));
                     Assert.Empty(carts.Single(c => c.Id == _cart.Id).WebProducts);
                     Assert.Same(carts.Single(c => c.Id == _cart.Id).WebProducts, Get<BindingSource>(form, "bsProducts").DataSource);
+                    // no other cart can be chosen while a pull fills this one
+                    Call(form, "btnPullProducts_Click", null, EventArgs.Empty);
+                    Assert.False(lookup.Enabled);
+                    Wait(() => lookup.Enabled);
                 }
             }
             finally
