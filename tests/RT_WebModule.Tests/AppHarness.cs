@@ -106,7 +106,6 @@ namespace RT_WebModule.Tests
             grid.GetType().GetMethod("OnCellMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
             grid.GetType().GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
             Application.DoEvents();
-            Application.DoEvents();
         }
 
         /// <summary>A port on 127.0.0.1 that nothing listens on.</summary>
