@@ -352,10 +352,10 @@ namespace RT_WebModule
                 {
                     displayText += $"{Environment.NewLine}{key}";
                 }
-                var groups = entites.GroupBy(g => g.PrimaryKey).Select(s => s.FirstOrDefault()).ToList();
+                var distinctEntities = entites.GroupBy(g => g.PrimaryKey).Select(s => s.FirstOrDefault()).ToList();
                 var saveList = new EntityList<Entity>();
-                saveList.AddRange(groups.Where(w => (w.RowState == System.Data.DataRowState.Added
-                                    || w.RowState == System.Data.DataRowState.Modified)).ToList());
+                saveList.AddRange(distinctEntities.Where(w => w.RowState == System.Data.DataRowState.Added
+                                    || w.RowState == System.Data.DataRowState.Modified).ToList());
                 var filteredList = saveList.Where(w => w != null && !w.IsNullEntity).ToList();
                 logger.LogInfo($"PreSave Check, Filtered Save List Count {filteredList.Count}", loggingLevel);
                 var sr = GlobalPM.Instance.PersistenceManager.SaveChanges(filteredList);
@@ -365,9 +365,9 @@ namespace RT_WebModule
             }
             catch (PersistenceManagerSaveException psex)
             {
-                var jo = entites.GroupBy(g => g.GetType()).ToDictionary(x => x.Key, y => y.Count());
+                var typeCounts = entites.GroupBy(g => g.GetType()).ToDictionary(x => x.Key, y => y.Count());
                 string text = "Type Counts in Save List:";
-                foreach (var item in jo)
+                foreach (var item in typeCounts)
                 {
                     text += $"{Environment.NewLine}{item.Key}: {item.Value}";
                 }
@@ -690,7 +690,7 @@ namespace RT_WebModule
         {
             get
             {
-                var returner = new ExCoreInfo()
+                return new ExCoreInfo()
                 {
                     Company = this.CompanyInfo,
                     InvGroup = this.InvGroup,
@@ -703,7 +703,6 @@ namespace RT_WebModule
                     CostFormatString = this.CostFormatString,
                     ProductVersion = this.ProductVersion
                 };
-                return returner;
             }
         }
         #endregion [Login Exception Code]
@@ -715,17 +714,17 @@ namespace RT_WebModule
         internal SaveResult SaveChanges(int attemptCount = 3)
         {
             SaveResult sr = null;
-            var sb = "Entering GlobalPM.Instance.SaveChanges()";
+            var logMessage = "Entering GlobalPM.Instance.SaveChanges()";
             try
             {
                 // If the connection is down and reconnecting throws, null is returned without
                 // attempting a save.
                 if (!GlobalPM.Instance.ConnectedToPM())
                 {
-                    sb += Environment.NewLine + $"Server not connected.";
+                    logMessage += Environment.NewLine + $"Server not connected.";
                     try
                     {
-                        sb += Environment.NewLine + $"Attempting to reconnect.";
+                        logMessage += Environment.NewLine + $"Attempting to reconnect.";
                         Instance.PersistenceManager.Connect();
                     }
                     catch (Exception ex)
@@ -735,12 +734,12 @@ namespace RT_WebModule
                     }
                 }
                 sr = Instance.PersistenceManager.SaveChanges();
-                sb += $"{Environment.NewLine}SaveResult.SaveOperation: {sr?.SaveOperation}";
+                logMessage += $"{Environment.NewLine}SaveResult.SaveOperation: {sr?.SaveOperation}";
                 if (sr?.Exception != null)
                 {
-                    sb += $"{Environment.NewLine}Exception: {sr.Exception}";
+                    logMessage += $"{Environment.NewLine}Exception: {sr.Exception}";
                 }
-                LoggingService.Instance.LogInfo(sb, Instance.ExCoreInfo.LoggingLevel);
+                LoggingService.Instance.LogInfo(logMessage, Instance.ExCoreInfo.LoggingLevel);
                 return sr;
             }
             catch (PersistenceManagerSaveException pex)
@@ -821,8 +820,7 @@ namespace RT_WebModule
         {
             try
             {
-                var ies = PersistenceManager.GetEntities<InvStoreQty>(QueryStrategy.CacheOnly);
-                PersistenceManager.RemoveEntities(ies);
+                PersistenceManager.RemoveEntities(PersistenceManager.GetEntities<InvStoreQty>(QueryStrategy.CacheOnly));
             }
             catch (Exception ex)
             {
@@ -941,8 +939,7 @@ namespace RT_WebModule
                                 // queued.
                                 if (innerList.Count > 0 && itm.SetQtyNotNull)
                                 {
-                                    var last = innerList.SelectMany(s => s.ToList())?.ToList();
-                                    processList.AddRange(last);
+                                    processList.AddRange(innerList.SelectMany(s => s.ToList())?.ToList());
                                     innerList.Clear();
                                 }
                                 innerList.Add(new List<A2Cv1_1_PushRequests>());
@@ -1113,16 +1110,13 @@ namespace RT_WebModule
                         {
                             this.LastQtySync = DateTime.Now;
                             this._qtySyncStart.Stop();
-                            var re = e.Result;
-                            if (re != null)
+                            var rawResult = e.Result;
+                            if (rawResult != null)
                             {
                                 EntityList<Entity> updatedEntities = new EntityList<Entity>();
-                                a2cRpcResult result = (a2cRpcResult)re;
+                                a2cRpcResult result = (a2cRpcResult)rawResult;
                                 this._apiCallsFromRPC += result.TotalApiCalls;
-                                string response = result.Log;
-                                Exception rexception = result.Exception;
-                                List<Guid> rsuccess = result.SuccessItems;
-                                foreach (var item in rsuccess)
+                                foreach (var item in result.SuccessItems)
                                 {
                                     var existingData = this._webPushCurrentPage.FirstOrDefault(f => f.Guid.Equals(item));
                                     if (existingData?.PushRequests?.Count > 0)

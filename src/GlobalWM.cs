@@ -49,8 +49,7 @@ namespace RT_WebModule
 
         public List<string> ValidProviderList()
         {
-            var providers = new List<string> { "Shopify", "Api2Cart", "Api2Cart v1.1" };
-            return providers;
+            return new List<string> { "Shopify", "Api2Cart", "Api2Cart v1.1" };
         }
 
         /// <summary>
@@ -106,9 +105,9 @@ namespace RT_WebModule
             {
                 var searchDto = new A2Cv1_1_CarrierSearchDTO() { WebStoreProviderId = WebStoreProvider?.Id ?? 0L };
 
-                var wareList = _carSvc.SearchBy(GlobalPM.Instance.PersistenceManager, searchDto, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
+                var carrierList = _carSvc.SearchBy(GlobalPM.Instance.PersistenceManager, searchDto, EntityServices.Services.LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
 
-                foreach (var car in wareList)
+                foreach (var car in carrierList)
                 {
                     this.Carriers.Add(new a2cCarrierViewModel(car));
                 }
@@ -165,9 +164,7 @@ namespace RT_WebModule
                 var period_min = PollingIntervalInMinutes > 0 ? PollingIntervalInMinutes : 1;
                 var per_in_ms = period_min * 60000m;
                 var per_trunc = Math.Truncate(per_in_ms);
-                var per_int = Convert.ToInt32(per_trunc);
-
-                return per_int;
+                return Convert.ToInt32(per_trunc);
             }
 
         }
@@ -184,9 +181,7 @@ namespace RT_WebModule
                 var sync_min = SyncOrderIntervalMinutes > 0 ? SyncOrderIntervalMinutes : 1;
                 var per_in_ms = sync_min * 60000m;
                 var per_trunc = Math.Truncate(per_in_ms);
-                var per_int = Convert.ToInt32(per_trunc);
-
-                return per_int;
+                return Convert.ToInt32(per_trunc);
             }
 
         }
@@ -203,9 +198,7 @@ namespace RT_WebModule
                 var sync_min = SyncQtyIntervalMinutes > 0 ? SyncQtyIntervalMinutes : 1;
                 var per_in_ms = sync_min * 60000m;
                 var per_trunc = Math.Truncate(per_in_ms);
-                var per_int = Convert.ToInt32(per_trunc);
-
-                return per_int;
+                return Convert.ToInt32(per_trunc);
             }
 
         }

@@ -30,14 +30,13 @@ namespace RT_WebModule
                     System.IO.Directory.CreateDirectory(logFilePath);
                 }
                 var filelist = System.IO.Directory.GetFiles(logFilePath, "Debuglog.bak*.xml", System.IO.SearchOption.TopDirectoryOnly);
-                foreach (var fi in filelist)
+                foreach (var filePath in filelist)
                 {
-                    System.IO.FileInfo info = new System.IO.FileInfo(fi);
-                    var d = DateTime.Now;
-                    var dt = info.LastWriteTime;
-                    var r = dt.AddDays(30);
-                    var res = DateTime.Compare(r, d);
-                    if (res > 0)
+                    System.IO.FileInfo info = new System.IO.FileInfo(filePath);
+                    var now = DateTime.Now;
+                    var lastWriteTime = info.LastWriteTime;
+                    var deleteAfter = lastWriteTime.AddDays(30);
+                    if (DateTime.Compare(deleteAfter, now) > 0)
                     {
                         continue;
                     }

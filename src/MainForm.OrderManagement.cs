@@ -23,7 +23,6 @@ namespace RT_WebModule
         /// </remarks>
         private void bgwNewOrders_DoWork(object sender, DoWorkEventArgs e) 
         {
-            string log = "Pull Updated Orders DoWork Timing";
             _newOrders = new List<Order>();
 
             try
@@ -41,8 +40,6 @@ namespace RT_WebModule
         /// </summary>
         private void bgwNewOrders_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) 
         {
-            string log = "Pull Updated Orders Completed Timing";
-
             try
             {
                 GlobalPM.Instance.CountOrderPull(e.Result as RT2_5.Models.Unmapped.a2cRpcResult);
@@ -114,7 +111,6 @@ namespace RT_WebModule
         {
             try
             {
-                var provider = GlobalWM.Instance.ProviderName;
                 // only the Api2Cart v1.1 provider has a web order list form
                 if (!GlobalWM.Instance.IsApi2Cart && GlobalWM.Instance.IsApi2Cart_v1_1)
                 {

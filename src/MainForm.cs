@@ -259,22 +259,22 @@ namespace RT_WebModule
                 InvGroup invGroup;
                 if (invGroupId == 0)
                 {
-                    using (InvGroupService vs = new InvGroupService())
+                    using (InvGroupService invGroupService = new InvGroupService())
                     {
                         GlobalPM.Instance.CheckIsConnected();
                         var query = new RdbQuery(typeof(InvGroup));
                         query.AddClause(InvGroupDataRow.DisplayNameEntityColumn, EntityQueryOp.EQ, _license.InventoryGroupName);
-                        invGroup = vs.ToEntityList(pm, logger, query, qs, exCoreInfo.LoggingLevel)?.FirstOrDefault();
+                        invGroup = invGroupService.ToEntityList(pm, logger, query, qs, exCoreInfo.LoggingLevel)?.FirstOrDefault();
                     }
                 }
                 else
                 {
-                    using (InvGroupService vs = new InvGroupService())
+                    using (InvGroupService invGroupService = new InvGroupService())
                     {
                         GlobalPM.Instance.CheckIsConnected();
                         var query = new RdbQuery(typeof(InvGroup));
                         query.AddClause(InvGroupDataRow.InvGroupIdEntityColumn, EntityQueryOp.EQ, invGroupId);
-                        invGroup = vs.ToEntityList(pm, logger, query, qs, exCoreInfo.LoggingLevel)?.FirstOrDefault();
+                        invGroup = invGroupService.ToEntityList(pm, logger, query, qs, exCoreInfo.LoggingLevel)?.FirstOrDefault();
                     }
                 }
 
@@ -310,12 +310,12 @@ namespace RT_WebModule
                 log += LogLineUtil.Timing(Environment.NewLine + "Retrieve InvGroups", ref spanPart);
                 //****************************************************************
                 // load the AppPermissions together with their security group permissions into the cache
-                using (AppPermissionService vs = new AppPermissionService())
+                using (AppPermissionService appPermissionService = new AppPermissionService())
                 {
                     GlobalPM.Instance.CheckIsConnected();
                     var query = new RdbQuery(typeof(AppPermission));
                     query.AddSpan(EntityRelations.AppPermission_SecurityGroupPermission);
-                    vs.ToEntityList(pm, logger, query, qs, GlobalPM.Instance.LoggingLevel);
+                    appPermissionService.ToEntityList(pm, logger, query, qs, GlobalPM.Instance.LoggingLevel);
                 }
                 // close time span stop watch
                 log += LogLineUtil.Timing(Environment.NewLine + "Retrieve AppPermissions", ref spanPart);
@@ -360,7 +360,6 @@ namespace RT_WebModule
             result.Log = "Entering InitializePersistanceManager";
             result.Continue = true;
             GlobalPM pm = GlobalPM.Instance;
-            DateTime start = DateTime.Now;
             _config = IdeaBlade.Util.IdeaBladeConfig.Instance;
             _config.Logging.LogFile = RT_WebModule.Properties.Settings.Default.LogFilePath;
             if (!string.IsNullOrWhiteSpace(remoteBaseUrl))
@@ -520,7 +519,6 @@ namespace RT_WebModule
                 var userOk = GlobalUtil.PromptCredentials("WEBORDER_MANAGE_WEB_PRODUCTS");
                 if (userOk)
                 {
-                    var provider = GlobalWM.Instance.ProviderName;
                     // only the Api2Cart v1.1 provider has a product management form
                     if (!GlobalWM.Instance.IsApi2Cart && GlobalWM.Instance.IsApi2Cart_v1_1)
                     {
