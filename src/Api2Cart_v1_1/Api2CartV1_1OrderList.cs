@@ -122,8 +122,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                 var cartIdStr = lookupCartCreds.EditValue?.ToString();
                 if (long.TryParse(cartIdStr, out long cartId))
                 {
-                    var cart = GlobalWM.Instance.ValidCartCreds.FirstOrDefault(f => f.Id.Equals(cartId));
-                    _currentCart = cart;
+                    _currentCart = GlobalWM.Instance.ValidCartCreds.FirstOrDefault(f => f.Id.Equals(cartId));
                     bgwPullOrders.RunWorkerAsync();
                 }
                 else
@@ -159,7 +158,7 @@ namespace RT_WebModule.Api2Cart_v1_1
 
                 using (var service = new viewA2Cv1_1_OrderDetailsService())
                 {
-                    var dRow = new viewA2Cv1_1_OrderDetailsSearchDTO()
+                    var orderSearch = new viewA2Cv1_1_OrderDetailsSearchDTO()
                     {
                         WebStoreProviderId = _currentCart.WebStoreProviderId,
                         Api2CartCredId = _currentCart.Id,
@@ -172,12 +171,12 @@ namespace RT_WebModule.Api2Cart_v1_1
                     var statuses = _webStatuses?.Where(w => w.Selected).Select(s => s.Display).ToList();
                     if (statuses?.Count > 0)
                     {
-                        dRow.StatusList = statuses;
+                        orderSearch.StatusList = statuses;
                     }
 
                     #endregion
 
-                    var list = service.SearchBy(gPM.PersistenceManager, dRow, LoggingService.Instance, QueryStrategy.DataSourceThenCache, gPM.LoggingLevel);
+                    var list = service.SearchBy(gPM.PersistenceManager, orderSearch, LoggingService.Instance, QueryStrategy.DataSourceThenCache, gPM.LoggingLevel);
                     var grouped = list.GroupBy(g => g.A2COrderId);
                     foreach (var group in grouped)
                     {
@@ -189,13 +188,13 @@ namespace RT_WebModule.Api2Cart_v1_1
 
                 using (var service = new viewA2Cv1_1_TransactionDetailsService())
                 {
-                    var dRow = new viewA2Cv1_1_TransactionDetailsSearchDTO()
+                    var transactionSearch = new viewA2Cv1_1_TransactionDetailsSearchDTO()
                     {
                         WebStoreProviderId = _currentCart.WebStoreProviderId,
                         Api2CartCredId = _currentCart.Id,
                     };
 
-                    var list = service.SearchBy(gPM.PersistenceManager, dRow, LoggingService.Instance, QueryStrategy.DataSourceThenCache, gPM.LoggingLevel);
+                    var list = service.SearchBy(gPM.PersistenceManager, transactionSearch, LoggingService.Instance, QueryStrategy.DataSourceThenCache, gPM.LoggingLevel);
                     var grouped = list.GroupBy(g => g.TransactionId);
                     foreach (var group in grouped)
                     {
@@ -258,11 +257,11 @@ namespace RT_WebModule.Api2Cart_v1_1
                         var levelIndex = gvWebOrders.GetRelationIndex(gvWebOrders.FocusedRowHandle, "Transactions");
                         var detailView = (DevExpress.XtraGrid.Views.Base.ColumnView)gvWebOrders.GetDetailView(gvWebOrders.FocusedRowHandle, levelIndex);
                         var rowHandle = detailView.FocusedRowHandle;
-                        var transRow = detailView.GetDataSourceRowIndex(rowHandle);
+                        var transIndex = detailView.GetDataSourceRowIndex(rowHandle);
 
-                        if (transRow > -1)
+                        if (transIndex > -1)
                         {
-                            var transVm = orderVm?.Transactions[transRow];
+                            var transVm = orderVm?.Transactions[transIndex];
                             if (transVm != null)
                             {
                                 ReceiptPrintUtil.Instance.PreviewReceipt(GlobalPM.Instance.PersistenceManager, transVm.Id, GlobalPM.Instance.CompanyLabel);

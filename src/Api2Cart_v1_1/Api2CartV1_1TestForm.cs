@@ -141,7 +141,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                 // products.
                 _rtProductVMs.Clear();
                 var pm = GlobalPM.Instance;
-                using (var service = new EntityServices.Services.viewProductListHOService())
+                using (var service = new viewProductListHOService())
                 {
                     var query = new RdbQuery(typeof(viewProductListHO));
 
@@ -207,13 +207,13 @@ namespace RT_WebModule.Api2Cart_v1_1
                     result += $"{Environment.NewLine}Retrieved CartInfo Count: { cartList?.Count }";
                     if (cartList?.Count > 0)
                     {
-                        foreach (RT2_5.Models.Api2Cart_v1_1.Json.cart obj in cartList)
+                        foreach (RT2_5.Models.Api2Cart_v1_1.Json.cart cartInfo in cartList)
                         {
                             result += Environment.NewLine;
 
-                            result += $"{Environment.NewLine}Cart Id: { obj.cart_id }";
-                            result += $"{Environment.NewLine}Cart Name: { obj.cart_name }";
-                            result += $"{Environment.NewLine}Cart Versions: { obj.cart_versions }";
+                            result += $"{Environment.NewLine}Cart Id: { cartInfo.cart_id }";
+                            result += $"{Environment.NewLine}Cart Name: { cartInfo.cart_name }";
+                            result += $"{Environment.NewLine}Cart Versions: { cartInfo.cart_versions }";
                         }
                     }
                     else
@@ -255,11 +255,11 @@ namespace RT_WebModule.Api2Cart_v1_1
                     result += $"{Environment.NewLine}Retrieved Shipping Method Count: { shippingMethodList?.Count }";
                     if (shippingMethodList?.Count > 0)
                     {
-                        foreach (Json.Carrier_Info obj in shippingMethodList)
+                        foreach (Json.Carrier_Info carrier in shippingMethodList)
                         {
-                            result += $"{Environment.NewLine}{Environment.NewLine}Id: { obj.id }" +
-                                $"{Environment.NewLine}Name: { obj.name }" +
-                                $"{Environment.NewLine}Active: { obj.active }";
+                            result += $"{Environment.NewLine}{Environment.NewLine}Id: { carrier.id }" +
+                                $"{Environment.NewLine}Name: { carrier.name }" +
+                                $"{Environment.NewLine}Active: { carrier.active }";
                         }
                     }
                     else
@@ -302,19 +302,19 @@ namespace RT_WebModule.Api2Cart_v1_1
 
                     if (warehouseList?.Count > 0)
                     {
-                        foreach (Json.warehouse obj in warehouseList)
+                        foreach (Json.warehouse webWarehouse in warehouseList)
                         {
-                            result += $"{Environment.NewLine}{Environment.NewLine}Id: { obj.id  }" +
-                                      $"{Environment.NewLine}Name: { obj.name }" +
-                                      $"{Environment.NewLine}Description: { obj.description }";
-                            if (obj.address != null)
+                            result += $"{Environment.NewLine}{Environment.NewLine}Id: { webWarehouse.id  }" +
+                                      $"{Environment.NewLine}Name: { webWarehouse.name }" +
+                                      $"{Environment.NewLine}Description: { webWarehouse.description }";
+                            if (webWarehouse.address != null)
                             {
-                                result += $"{Environment.NewLine}--Address Id: { obj.address.id }" +
-                                          $"{Environment.NewLine}--Address Address1: { obj.address.address1 }" +
-                                          $"{Environment.NewLine}--Address Address2: { obj.address.address2 }" +
-                                          $"{Environment.NewLine}--Address City: { obj.address.city }" +
-                                          $"{Environment.NewLine}--Address State: { obj.address.state?.code }" +
-                                          $"{Environment.NewLine}--Address Postcode: { obj.address.postcode }";
+                                result += $"{Environment.NewLine}--Address Id: { webWarehouse.address.id }" +
+                                          $"{Environment.NewLine}--Address Address1: { webWarehouse.address.address1 }" +
+                                          $"{Environment.NewLine}--Address Address2: { webWarehouse.address.address2 }" +
+                                          $"{Environment.NewLine}--Address City: { webWarehouse.address.city }" +
+                                          $"{Environment.NewLine}--Address State: { webWarehouse.address.state?.code }" +
+                                          $"{Environment.NewLine}--Address Postcode: { webWarehouse.address.postcode }";
                             }
                         }
                     }
@@ -385,9 +385,7 @@ namespace RT_WebModule.Api2Cart_v1_1
 
                     if (getOrders?.OrderList?.Count > 0)
                     {
-                        List<Order> orderList = getOrders.OrderList;
-
-                        foreach (Order orderObj in orderList)
+                        foreach (Order orderObj in getOrders.OrderList)
                         {
                             // Web orders are matched to local records by WebId equal to the order
                             // id.
@@ -438,14 +436,14 @@ namespace RT_WebModule.Api2Cart_v1_1
                                 {
                                     result += $"{Environment.NewLine}--Fulfillments";
 
-                                    foreach (var ful in orderObj.additional_fields.fulfillments)
+                                    foreach (var fulfillment in orderObj.additional_fields.fulfillments)
                                     {
                                         result += $"{Environment.NewLine}" +
-                                            $"--Fulfillment Id: { ful.id }" +
-                                            $"{Environment.NewLine}--Fulfillment Name: { ful.name }" +
-                                            $"{Environment.NewLine}--Fulfillment Tracking Company: { ful.tracking_company }" +
-                                            $"{Environment.NewLine}--Fulfillment Tracking Number: { ful.tracking_number }" +
-                                            $"{Environment.NewLine}--Fulfillment Tracking URL: { ful.tracking_url }";
+                                            $"--Fulfillment Id: { fulfillment.id }" +
+                                            $"{Environment.NewLine}--Fulfillment Name: { fulfillment.name }" +
+                                            $"{Environment.NewLine}--Fulfillment Tracking Company: { fulfillment.tracking_company }" +
+                                            $"{Environment.NewLine}--Fulfillment Tracking Number: { fulfillment.tracking_number }" +
+                                            $"{Environment.NewLine}--Fulfillment Tracking URL: { fulfillment.tracking_url }";
                                     }
                                 }
                             }
@@ -515,18 +513,18 @@ namespace RT_WebModule.Api2Cart_v1_1
                         result += $"{Environment.NewLine}Product Name: { prod.Name }";
                         result += $"{Environment.NewLine}Product WebId: { prod.WebId }";
 
-                        foreach (var varia in prod.Variants.ToList())
+                        foreach (var variant in prod.Variants.ToList())
                         {
-                            result += $"{Environment.NewLine}----Variant Id: { varia.VariantId }";
-                            result += $"{Environment.NewLine}----Variant Model: { varia.VariantModel }";
-                            result += $"{Environment.NewLine}----Variant Sku: { varia.Sku }";
-                            result += $"{Environment.NewLine}----Variant Size1: { varia.Size1ValueName }";
-                            result += $"{Environment.NewLine}----Variant Size2: { varia.Size2ValueName }";
-                            result += $"{Environment.NewLine}----Variant Color: { varia.ColorValueName }";
-                            result += $"{Environment.NewLine}----Variant Price: { varia.Price }";
-                            if (varia.Inventories != null && varia.Inventories.Count > 0)
+                            result += $"{Environment.NewLine}----Variant Id: { variant.VariantId }";
+                            result += $"{Environment.NewLine}----Variant Model: { variant.VariantModel }";
+                            result += $"{Environment.NewLine}----Variant Sku: { variant.Sku }";
+                            result += $"{Environment.NewLine}----Variant Size1: { variant.Size1ValueName }";
+                            result += $"{Environment.NewLine}----Variant Size2: { variant.Size2ValueName }";
+                            result += $"{Environment.NewLine}----Variant Color: { variant.ColorValueName }";
+                            result += $"{Environment.NewLine}----Variant Price: { variant.Price }";
+                            if (variant.Inventories != null && variant.Inventories.Count > 0)
                             {
-                                foreach (var inv in varia.Inventories)
+                                foreach (var inv in variant.Inventories)
                                 {
                                     result += $"{Environment.NewLine}------warehouse_id: { inv.warehouse_id }";
                                     result += $"{Environment.NewLine}------quantity: { inv.quantity }";
@@ -551,19 +549,17 @@ namespace RT_WebModule.Api2Cart_v1_1
                             result += $"{Environment.NewLine}Product price: { prod.price }";
                             result += $"{Environment.NewLine}Product cost_price: { prod.cost_price }";
 
-                            var varList = a2cUtilities.ExtractVariantVMs(prod);
-
-                            foreach (var varia in varList.ToList())
+                            foreach (var variant in a2cUtilities.ExtractVariantVMs(prod).ToList())
                             {
-                                result += $"{Environment.NewLine}----Variant Id: { varia.ProductId }";
-                                result += $"{Environment.NewLine}----Variant Model: { varia.Model }";
-                                result += $"{Environment.NewLine}----Variant Sku: { varia.Sku }";
-                                result += $"{Environment.NewLine}----Variant Size1: { varia.Size1ValueName }";
-                                result += $"{Environment.NewLine}----Variant Size2: { varia.Size2ValueName }";
-                                result += $"{Environment.NewLine}----Variant Color: { varia.ColorValueName }";
-                                if (varia.Inventories != null && varia.Inventories.Count > 0)
+                                result += $"{Environment.NewLine}----Variant Id: { variant.ProductId }";
+                                result += $"{Environment.NewLine}----Variant Model: { variant.Model }";
+                                result += $"{Environment.NewLine}----Variant Sku: { variant.Sku }";
+                                result += $"{Environment.NewLine}----Variant Size1: { variant.Size1ValueName }";
+                                result += $"{Environment.NewLine}----Variant Size2: { variant.Size2ValueName }";
+                                result += $"{Environment.NewLine}----Variant Color: { variant.ColorValueName }";
+                                if (variant.Inventories != null && variant.Inventories.Count > 0)
                                 {
-                                    foreach (var inv in varia.Inventories)
+                                    foreach (var inv in variant.Inventories)
                                     {
                                         result += $"{Environment.NewLine}------warehouse_id: { inv.warehouse_id }";
                                         result += $"{Environment.NewLine}------quantity: { inv.quantity }";
@@ -641,8 +637,6 @@ namespace RT_WebModule.Api2Cart_v1_1
         {
             try
             {
-                var pm = GlobalPM.Instance;
-
                 if (_productVMs?.Count > 0)
                 {
                     // This is the index into the bound list, not the row handle, so it stays
@@ -655,7 +649,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                         {
                             foreach (var variant in prodVM.Variants)
                             {
-                                using (var service = new EntityServices.Services.viewProductListHOService())
+                                using (var service = new viewProductListHOService())
                                 {
                                     // object.Equals on two strings compares them case-sensitively
                                     // and ordinally. A model of "10041ab" does not match
@@ -691,7 +685,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                 }
 
                 // Have to refresh to get updated variants to display correctly
-                var detailView = gvProducts.GetVisibleDetailView(gvProducts.FocusedRowHandle) as BaseView;
+                var detailView = gvProducts.GetVisibleDetailView(gvProducts.FocusedRowHandle);
                 if (detailView != null)
                 {
                     detailView.RefreshData();
@@ -727,26 +721,26 @@ namespace RT_WebModule.Api2Cart_v1_1
                     {
                         result += $"{Environment.NewLine}Retrieved Shipment Count: { shipmentList?.Count }";
 
-                        foreach (var obj in shipmentList)
+                        foreach (var shipment in shipmentList)
                         {
-                            result += $"{Environment.NewLine}{Environment.NewLine}Id: { obj.id }" +
-                                $"{Environment.NewLine}Order_Id: { obj.order_id }" +
-                                $"{Environment.NewLine}Order_Id: { obj.name }" +
-                                $"{Environment.NewLine}Warehouse_Id: { obj.warehouse_id }" +
-                                $"{Environment.NewLine}Created_At: { obj.created_at }" +
+                            result += $"{Environment.NewLine}{Environment.NewLine}Id: { shipment.id }" +
+                                $"{Environment.NewLine}Order_Id: { shipment.order_id }" +
+                                $"{Environment.NewLine}Order_Id: { shipment.name }" +
+                                $"{Environment.NewLine}Warehouse_Id: { shipment.warehouse_id }" +
+                                $"{Environment.NewLine}Created_At: { shipment.created_at }" +
                                 $"{Environment.NewLine}Items:";
 
-                            if (obj?.items?.Count() > 0)
+                            if (shipment?.items?.Count() > 0)
                             {
-                                foreach (var prod in obj.items)
+                                foreach (var item in shipment.items)
                                 {
                                     result += $"{Environment.NewLine}" +
-                                            $"--Product Id: { prod.product_id }" +
-                                            $"{Environment.NewLine}--Order Product Id: { prod.order_product_id }" +
-                                            $"{Environment.NewLine}--Order Model: { prod.model }" +
-                                            $"{Environment.NewLine}--Order Name: { prod.name }" +
-                                            $"{Environment.NewLine}--Order Price: { prod.price }" +
-                                            $"{Environment.NewLine}--Order Quantity: { prod.quantity }";
+                                            $"--Product Id: { item.product_id }" +
+                                            $"{Environment.NewLine}--Order Product Id: { item.order_product_id }" +
+                                            $"{Environment.NewLine}--Order Model: { item.model }" +
+                                            $"{Environment.NewLine}--Order Name: { item.name }" +
+                                            $"{Environment.NewLine}--Order Price: { item.price }" +
+                                            $"{Environment.NewLine}--Order Quantity: { item.quantity }";
                                 }
                             }
                         }
@@ -834,7 +828,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                         count = 20
                     };
 
-                    List<Json.OrderCustomer> tempList = new List<Json.OrderCustomer>();
+                    List<Json.OrderCustomer> customers = new List<Json.OrderCustomer>();
 
                     a2cResponse getCustomers = new a2cResponse();
 
@@ -851,7 +845,7 @@ namespace RT_WebModule.Api2Cart_v1_1
 
                         if (getCustomers.CustomerList?.Count > 0)
                         {
-                            tempList.AddRange(getCustomers.CustomerList);
+                            customers.AddRange(getCustomers.CustomerList);
                         }
                     }
                     while (!String.IsNullOrWhiteSpace(reqParams.page_cursor));
@@ -859,7 +853,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                     // Only the last page's raw response is kept for display. The count covers
                     // every page.
                     memoRequest.Text = getCustomers.RawResponse;
-                    memoResult.Text = $"Customers Retrieved: {tempList?.Count ?? -1}";
+                    memoResult.Text = $"Customers Retrieved: {customers?.Count ?? -1}";
                 }
                 else
                 {
@@ -876,7 +870,7 @@ namespace RT_WebModule.Api2Cart_v1_1
         private void btnQtyUpdateTest_Click(object sender, EventArgs e)
         {
             // Every stock row gets an increase of exactly 1.
-            int changeCriteria = 1;
+            int qtyIncrease = 1;
 
             string result = $"Sending QtyAdjusts to DB";
             try
@@ -899,7 +893,7 @@ namespace RT_WebModule.Api2Cart_v1_1
                         {
                             ProductId = row.ProductId,
                             InvGroupId = row.InvGroupId,
-                            IncreaseQty = changeCriteria
+                            IncreaseQty = qtyIncrease
                         };
 
                         adjustments.Add(adjust);
@@ -1009,20 +1003,20 @@ namespace RT_WebModule.Api2Cart_v1_1
         {
             try
             {
-                string result = lookupCartCreds.EditValue?.ToString();
+                string cartIdText = lookupCartCreds.EditValue?.ToString();
 
                 long cartId;
 
                 // A null or non-numeric value clears the product grid and leaves _currentCart
                 // unchanged.
-                if (Int64.TryParse(result, out cartId))
+                if (Int64.TryParse(cartIdText, out cartId))
                 {
                     // When no credential has this id, _currentCart becomes null.
                     _currentCart = GlobalWM.Instance.CartCreds.FirstOrDefault(f => f.Id.Equals(cartId));
                 }
                 else
                 {
-                    bsProducts.DataSource = new List<EntityServices.Api2Cart_v1_1.Models.a2cProductViewModel>();
+                    bsProducts.DataSource = new List<a2cProductViewModel>();
                 }
             }
             catch (Exception ex)

@@ -33,32 +33,32 @@ namespace RT_WebModule.ConfigForms
 		private EditWebStoreProviderProperties _currentProps;
 
 		private EntityList<A2Cv1_1_Creds> _cartCredEntities;
-		private List<EntityServices.Api2Cart_v1_1.Models.a2cCredViewModel> _cartCreds;
+		private List<a2cCredViewModel> _cartCreds;
 
 		private EntityList<A2Cv1_1_Warehouse> _a2cWarehouseEntities;
-		private List<EntityServices.Api2Cart_v1_1.Models.a2cWarehouseViewModel> _a2cWarehouses;
-		private List<EntityServices.Api2Cart_v1_1.Models.a2cCarrierViewModel> _a2cCarriers;
+		private List<a2cWarehouseViewModel> _a2cWarehouses;
+		private List<a2cCarrierViewModel> _a2cCarriers;
 
 		private List<InvGroupViewModel> _invGroups;
 		private List<GeneralLookupViewModel> _cartTypes;
 
-        public ViewWebProvidersForm(System.Drawing.Icon icon)
+        public ViewWebProvidersForm(Icon icon)
 		{
 			InitializeComponent();
 
             Text = @"Configure Providers - " + GlobalPM.Instance.CompanyName;
             IconOptions.Icon = icon;
  
-            _providerEntities = new EntityList<RT2_5.Models.WebStoreProvider>();
+            _providerEntities = new EntityList<WebStoreProvider>();
 		    _providerList = new List<WebStoreProviderViewModel>();
 
 			_propList = new List<EditWebStoreProviderProperties>();
             
 			_cartCredEntities = new EntityList<A2Cv1_1_Creds>();
-			_cartCreds = new List<EntityServices.Api2Cart_v1_1.Models.a2cCredViewModel>();
+			_cartCreds = new List<a2cCredViewModel>();
 
             _a2cWarehouseEntities = new EntityList<A2Cv1_1_Warehouse>();
-            _a2cWarehouses = new List<EntityServices.Api2Cart_v1_1.Models.a2cWarehouseViewModel>();
+            _a2cWarehouses = new List<a2cWarehouseViewModel>();
 
 			_invGroups = new List<InvGroupViewModel>();
 			
@@ -80,19 +80,19 @@ namespace RT_WebModule.ConfigForms
             {
                 var empSearch = new viewEmployeeUsernameSearchDTO();
                 empSearch.CompanyCode = GlobalPM.Instance.CompanyCode;
-                var result = empService.SearchBy(GlobalPM.Instance.PersistenceManager, empSearch, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
-                foreach (var r in result)
+                var employees = empService.SearchBy(GlobalPM.Instance.PersistenceManager, empSearch, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
+                foreach (var employee in employees)
                 {
-                    empList.Add(new FilterTypeBase { Id = r.EmployeeId, Name = r.UserName });
+                    empList.Add(new FilterTypeBase { Id = employee.EmployeeId, Name = employee.UserName });
                 }
             }
             EntityServices.Filtering.Services.EmployeeNameService.SetFilterList(empList);
 
-			using (var viewProviderService = new WebStoreProviderService())
+			using (var providerService = new WebStoreProviderService())
 			{
 				var providerSearch = new WebStoreProviderSearchDTO(GlobalPM.Instance.CompanyCode);
 				providerSearch.Selected = null; 
-				_providerEntities = viewProviderService.SearchBy(GlobalPM.Instance.PersistenceManager, providerSearch, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
+				_providerEntities = providerService.SearchBy(GlobalPM.Instance.PersistenceManager, providerSearch, LoggingService.Instance, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
 
 				// The Api2Cart v1.1 row is only added when the company already has at least one
 				// provider. With none found, no providers are listed and the lookup starts out
@@ -100,18 +100,18 @@ namespace RT_WebModule.ConfigForms
 				if(_providerEntities?.Count > 0)
 				{
 					//Add api2cart v1.1 if not yet created
-					var tmpWebProv = _providerEntities.FirstOrDefault(f => f.Name.Equals("Api2Cart v1.1"));
-					if (tmpWebProv == null || tmpWebProv.IsNullEntity)
+					var a2cV1_1Provider = _providerEntities.FirstOrDefault(f => f.Name.Equals("Api2Cart v1.1"));
+					if (a2cV1_1Provider == null || a2cV1_1Provider.IsNullEntity)
 					{
-						tmpWebProv = WebStoreProvider.Create(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.CompanyCode, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
-						tmpWebProv.Name = "Api2Cart v1.1";
-						tmpWebProv.Selected = false;
-						tmpWebProv.UseUrl = true;
-						tmpWebProv.WebStoreUrl = string.Empty;
-						tmpWebProv.PushStoreQuantities = false;
-						tmpWebProv.PullWebOrders = false;
-						GlobalPM.Instance.PersistenceManager.SaveChanges(new EntityList<IdeaBlade.Persistence.Entity> {tmpWebProv});
-						_providerEntities.Add(tmpWebProv);
+						a2cV1_1Provider = WebStoreProvider.Create(GlobalPM.Instance.PersistenceManager, GlobalPM.Instance.CompanyCode, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+						a2cV1_1Provider.Name = "Api2Cart v1.1";
+						a2cV1_1Provider.Selected = false;
+						a2cV1_1Provider.UseUrl = true;
+						a2cV1_1Provider.WebStoreUrl = string.Empty;
+						a2cV1_1Provider.PushStoreQuantities = false;
+						a2cV1_1Provider.PullWebOrders = false;
+						GlobalPM.Instance.PersistenceManager.SaveChanges(new EntityList<IdeaBlade.Persistence.Entity> {a2cV1_1Provider});
+						_providerEntities.Add(a2cV1_1Provider);
 					}
 						
 
@@ -121,8 +121,8 @@ namespace RT_WebModule.ConfigForms
 					// can be edited.
 					var validList = GlobalWM.Instance.ValidProviderList();
 
-					var bundle = _providerEntities.Where(w=> validList.Contains(w.Name));
-					foreach (var provider in bundle)
+					var validProviders = _providerEntities.Where(w=> validList.Contains(w.Name));
+					foreach (var provider in validProviders)
 					{
 						_providerList.Add(new WebStoreProviderViewModel(provider));
 						_propList.Add(new EditWebStoreProviderProperties(provider));
@@ -139,8 +139,8 @@ namespace RT_WebModule.ConfigForms
 			using (var viewInvDetailsSvc = new viewInvGroupDetailsService())
 			{
 				var query = new RdbQuery(typeof(viewInvGroupDetails));
-				var iGList = viewInvDetailsSvc.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, query, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
-				foreach (var ig in iGList)
+				var invGroupRows = viewInvDetailsSvc.ToEntityList(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, query, GlobalPM.Instance.GetQueryStrategy(), GlobalPM.Instance.LoggingLevel);
+				foreach (var ig in invGroupRows)
 				{
 					_invGroups.Add(new InvGroupViewModel(ig));
 				}
@@ -268,10 +268,10 @@ namespace RT_WebModule.ConfigForms
 							provider.SyncHourStart = (int)startHr;
 						}
 
-						var endhr = editProperties.SyncHourEnd?.Id ?? 0;
-						if (provider.SyncHourEnd != endhr)
+						var endHr = editProperties.SyncHourEnd?.Id ?? 0;
+						if (provider.SyncHourEnd != endHr)
 						{
-							provider.SyncHourEnd = (int)endhr;
+							provider.SyncHourEnd = (int)endHr;
 						}
 					}
 				}
@@ -340,9 +340,9 @@ namespace RT_WebModule.ConfigForms
 		{
 			// Visibility depends on the provider Name matching exactly. Any name not listed below
 			// falls through to the general layout at the end.
-			var tmp = _currentProps?.Name ?? string.Empty;
+			var providerName = _currentProps?.Name ?? string.Empty;
 
-			if (tmp.Equals("Api2Cart"))
+			if (providerName.Equals("Api2Cart"))
 			{
 				propGridProvider.GetRowByFieldName("Selected").Visible = true;
 				propGridProvider.GetRowByFieldName("MerchantId").Visible = true;
@@ -368,7 +368,7 @@ namespace RT_WebModule.ConfigForms
 				return;
 			}
 
-			if (tmp.Equals("Api2Cart v1.1"))
+			if (providerName.Equals("Api2Cart v1.1"))
 			{
 				propGridProvider.GetRowByFieldName("Selected").Visible = true;
 				propGridProvider.GetRowByFieldName("MerchantId").Visible = false;
@@ -394,7 +394,7 @@ namespace RT_WebModule.ConfigForms
 				return;
 			}
 
-			if (tmp.Equals("Shopify"))
+			if (providerName.Equals("Shopify"))
 			{
 				propGridProvider.GetRowByFieldName("Selected").Visible = true;
 				propGridProvider.GetRowByFieldName("MerchantId").Visible = true;
@@ -446,9 +446,9 @@ namespace RT_WebModule.ConfigForms
 
 			try
 			{
-				string tmp = lookupWebProvider.EditValue?.ToString();
+				string providerIdText = lookupWebProvider.EditValue?.ToString();
 				
-				if (long.TryParse(tmp, out var providerId))
+				if (long.TryParse(providerIdText, out var providerId))
 				{
 					_currentProps = _propList.FirstOrDefault(f => f.Id.Equals(providerId));
 					if (_currentProps != null)
@@ -491,7 +491,7 @@ namespace RT_WebModule.ConfigForms
 				// are not pulled in.
 				cred.MinOrderModifiedAt = DateTime.Now;
 
-				_cartCreds.Add(new EntityServices.Api2Cart_v1_1.Models.a2cCredViewModel(cred));
+				_cartCreds.Add(new a2cCredViewModel(cred));
 				gvCartCreds.RefreshData();
 			}
 			catch (Exception x)
@@ -504,13 +504,13 @@ namespace RT_WebModule.ConfigForms
 		{
 			try
 			{
-				var fRowInt = gvCartCreds.GetFocusedDataSourceRowIndex();
+				var cartIndex = gvCartCreds.GetFocusedDataSourceRowIndex();
 
-				if (fRowInt > -1)
+				if (cartIndex > -1)
 				{
 					// This indexes _cartCreds by data-source row index. That only works while
 					// bsCartCreds is bound to this same list, which LoadCartCreds sets up.
-					var cart = _cartCreds[fRowInt];
+					var cart = _cartCreds[cartIndex];
 
 					// The test call is skipped unless both StoreKey and ApiKey hold text. The
 					// focused row is still refreshed afterwards, so a skipped test leaves the row
@@ -541,33 +541,33 @@ namespace RT_WebModule.ConfigForms
 										// was first tested as a single-store cart keeps its row
 										// and its InvGroup and carrier mappings once it reports
 										// real warehouses.
-										var tmp = cart.Warehouses.FirstOrDefault(f => f.WebId.Equals(item.id));
-										if (tmp == null)
+										var warehouseVm = cart.Warehouses.FirstOrDefault(f => f.WebId.Equals(item.id));
+										if (warehouseVm == null)
 										{
 											// IsDefault is set to false as soon as a placeholder
 											// is taken over. A second unmatched warehouse in the
 											// same response therefore cannot take the same row and
 											// gets a new one.
-											tmp = cart.Warehouses.FirstOrDefault(f => f.IsDefault);
+											warehouseVm = cart.Warehouses.FirstOrDefault(f => f.IsDefault);
 										}
 
-										if (tmp == null)
+										if (warehouseVm == null)
 										{
-											tmp = new a2cWarehouseViewModel(item);
-											tmp.IsDefault = false;
-											tmp.Api2CartCredId = cart.Id;
+											warehouseVm = new a2cWarehouseViewModel(item);
+											warehouseVm.IsDefault = false;
+											warehouseVm.Api2CartCredId = cart.Id;
 											// A new warehouse goes into both _a2cWarehouses and
 											// cart.Warehouses. Save walks cart.Warehouses only, so
 											// that list is the one that decides what gets
 											// persisted.
-											_a2cWarehouses.Add(tmp);
-											cart.Warehouses.Add(tmp);
+											_a2cWarehouses.Add(warehouseVm);
+											cart.Warehouses.Add(warehouseVm);
 										}
 										else
 										{
-											tmp.WebId = item.id;
-											tmp.WebName = item.name;
-											tmp.IsDefault = false;
+											warehouseVm.WebId = item.id;
+											warehouseVm.WebName = item.name;
+											warehouseVm.IsDefault = false;
 										}
 									}
 								}
@@ -580,54 +580,54 @@ namespace RT_WebModule.ConfigForms
 									var store = response.result?.stores_info?.FirstOrDefault();
 									if (store != null)
 									{
-										var tmp = cart.Warehouses.FirstOrDefault();
-										if (tmp == null)
+										var warehouseVm = cart.Warehouses.FirstOrDefault();
+										if (warehouseVm == null)
 										{
-											tmp = new a2cWarehouseViewModel();
-											tmp.Api2CartCredId = cart.Id;
-											_a2cWarehouses.Add(tmp);
-											cart.Warehouses.Add(tmp);
+											warehouseVm = new a2cWarehouseViewModel();
+											warehouseVm.Api2CartCredId = cart.Id;
+											_a2cWarehouses.Add(warehouseVm);
+											cart.Warehouses.Add(warehouseVm);
 										}
 
 										// If the store reports a blank name, the row is labelled
 										// "Default" so the warehouse grid never shows an empty
 										// name.
-										tmp.WebId = store.store_id.ToString();
+										warehouseVm.WebId = store.store_id.ToString();
 										if (!string.IsNullOrWhiteSpace(store.name))
-											tmp.WebName = store.name;
+											warehouseVm.WebName = store.name;
 										else
-											tmp.WebName = "Default";
+											warehouseVm.WebName = "Default";
 
 										//legacy basic stores have a single store_id for _cart
-										tmp.IsDefault = true;
+										warehouseVm.IsDefault = true;
 									}
 								}
 								//get the forwarding carriers (updates may occur without changing warehouses)
-								var storesInfo = (response.result?.stores_info?.ToList()) ?? new List<Stores_Info>();
+								var storesInfo = response.result?.stores_info?.ToList() ?? new List<Stores_Info>();
 								// Flattens carriers from every store in the response. A store
 								// whose carrier_info is null adds nothing, so with no stores at
 								// all the list is empty and no carriers are added.
-								var carriersTmp = storesInfo.SelectMany(s => s.carrier_info?.ToList() ?? new List<Carrier_Info>()).ToList() ?? new List<Carrier_Info>();
+								var carriers = storesInfo.SelectMany(s => s.carrier_info?.ToList() ?? new List<Carrier_Info>()).ToList() ?? new List<Carrier_Info>();
 
-								if (carriersTmp?.Count > 0)
+								if (carriers?.Count > 0)
 								{
-									foreach (var item in carriersTmp)
+									foreach (var item in carriers)
 									{
 										// Carriers are matched by CarrierId and only ever added. A
 										// carrier that drops out of the response stays in
 										// cart.CarrierInfo and is still written on save.
-										var tmp = cart.CarrierInfo.FirstOrDefault(f => f.CarrierId.Equals(item.id));
-										if (tmp == null)
+										var carrierVm = cart.CarrierInfo.FirstOrDefault(f => f.CarrierId.Equals(item.id));
+										if (carrierVm == null)
 										{
-											tmp = new a2cCarrierViewModel(item);
-											cart.CarrierInfo.Add(tmp);
+											carrierVm = new a2cCarrierViewModel(item);
+											cart.CarrierInfo.Add(carrierVm);
 											// The pickup carrier dropdown lists _a2cCarriers of the
 											// warehouse's credential and keeps the carrier's Id, so a
 											// new carrier gets its entity and credential here.
-											tmp.Entity = A2Cv1_1_Carrier.Create(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
-											tmp.Entity.WebProviderId = cart.WebStoreProviderId;
-											tmp.Entity.Api2CartCredId = tmp.Api2CartCredId = cart.Id;
-											_a2cCarriers.Add(tmp);
+											carrierVm.Entity = A2Cv1_1_Carrier.Create(GlobalPM.Instance.PersistenceManager, LoggingService.Instance, GlobalPM.Instance.LoggingLevel);
+											carrierVm.Entity.WebProviderId = cart.WebStoreProviderId;
+											carrierVm.Entity.Api2CartCredId = carrierVm.Api2CartCredId = cart.Id;
+											_a2cCarriers.Add(carrierVm);
 										}
 									}
 								}
@@ -652,11 +652,11 @@ namespace RT_WebModule.ConfigForms
 		{
 			try
 			{
-				var fRowInt = gvCartCreds.GetFocusedDataSourceRowIndex();
+				var cartIndex = gvCartCreds.GetFocusedDataSourceRowIndex();
 
-				if (fRowInt > -1)
+				if (cartIndex > -1)
 				{
-					var cart = _cartCreds[fRowInt];
+					var cart = _cartCreds[cartIndex];
 
 					if (cart != null)
 					{
@@ -690,8 +690,8 @@ namespace RT_WebModule.ConfigForms
 				{
 					if (_currentProps.Selected)
 					{
-						var tmp = _propList.Where(w=> !w.Id.Equals(_currentProps.Id));
-						foreach (var item in tmp)
+						var otherProps = _propList.Where(w=> !w.Id.Equals(_currentProps.Id));
+						foreach (var item in otherProps)
 						{
 							item.Selected = false;
 						}
