@@ -40,8 +40,8 @@ namespace RT_WebModule.ProductForms
         private List<RT2_5.Models.Api2Cart_v1_1.Json.Children> _webChildrenRaw;
         private List<ProductViewModel> _rtProductsVMs;
         private List<ProductViewModel> _rtProductsVMsTemp;
-        private List<RT2_5.Models.Unmapped.Api2CartVariantMapping> _inputList;
-        private List<RT2_5.Models.Unmapped.Api2CartVariantMapping> _mappedItems;
+        private List<Api2CartVariantMapping> _inputList;
+        private List<Api2CartVariantMapping> _mappedItems;
         private Dictionary<long, ProductViewModel> _rtProductDictionary;
         private Exception _rpcException;
         private bool _cartChosenWhileLoading;
@@ -79,7 +79,7 @@ namespace RT_WebModule.ProductForms
             }
 
             this.repoRtProduct.PopupFormMinSize =
-                PopupFormUtilities.GetPopupFormScreenSize(new decimal(0.4), new decimal(0.4));
+                PopupFormUtilities.GetPopupFormScreenSize(0.4M, 0.4M);
 
             progressLoadProducts.Show();
             bgwLoadRtproducts.RunWorkerAsync();
@@ -196,15 +196,15 @@ namespace RT_WebModule.ProductForms
                         if (webProductIds.Count > 0)
                         {
                             // Variant queries go out in batches of at most 20 parent ids. For
-                            // example, 45 ids become calls of 20, 20 and then the remaining 5 at
-                            // line 174.
+                            // example, 45 ids become calls of 20, 20 and then the remaining 5 in
+                            // the call after the loop.
                             while (webProductIds.Count > 20)
                             {
-                                List<string> sets = webProductIds.Take(20)?.ToList();
+                                List<string> idBatch = webProductIds.Take(20)?.ToList();
                                 // The batch is taken and then removed from the front, so the loop
                                 // always ends with 20 or fewer ids left for the final call below.
                                 webProductIds.RemoveRange(0, 20);
-                                PullVariants(sets);
+                                PullVariants(idBatch);
                             }
 
                             // This covers the remainder after the loop, and also the whole list
@@ -327,26 +327,26 @@ namespace RT_WebModule.ProductForms
 
                                 foreach (var option in variantOptions)
                                 {
-                                    var newString = options.FirstOrDefault(f =>
+                                    var matchedOption = options.FirstOrDefault(f =>
                                         f.OptionId.Equals(option.OptionId) && f.ValueId.Equals(option.ValueId));
 
-                                    if (!string.IsNullOrWhiteSpace(newString?.OptionName))
-                                        switch (newString.OptionName)
+                                    if (!string.IsNullOrWhiteSpace(matchedOption?.OptionName))
+                                        switch (matchedOption.OptionName)
                                         {
                                             case "Size":
                                             case "Size1":
                                             case "Size 1":
-                                                size1Value = newString.ValueId ?? string.Empty;
-                                                size1Name = newString.ValueName ?? string.Empty;
+                                                size1Value = matchedOption.ValueId ?? string.Empty;
+                                                size1Name = matchedOption.ValueName ?? string.Empty;
                                                 break;
                                             case "Size2":
                                             case "Size 2":
-                                                size2Value = newString.ValueId ?? string.Empty;
-                                                size2Name = newString.ValueName ?? string.Empty;
+                                                size2Value = matchedOption.ValueId ?? string.Empty;
+                                                size2Name = matchedOption.ValueName ?? string.Empty;
                                                 break;
                                             case "Color":
-                                                colorValue = newString.ValueId ?? string.Empty;
-                                                colorName = newString.ValueName ?? string.Empty;
+                                                colorValue = matchedOption.ValueId ?? string.Empty;
+                                                colorName = matchedOption.ValueName ?? string.Empty;
                                                 break;
                                             default:
                                                 break;
@@ -534,8 +534,8 @@ namespace RT_WebModule.ProductForms
                         // does nothing.
                         if (view != null && gcProducts.FocusedView == view)
                         {
-                            int newIndex = view.FocusedRowHandle;
-                            int dataIndex = view.GetDataSourceRowIndex(newIndex);
+                            int variantRowHandle = view.FocusedRowHandle;
+                            int dataIndex = view.GetDataSourceRowIndex(variantRowHandle);
 
                             if (dataIndex > -1)
                             {
@@ -550,7 +550,7 @@ namespace RT_WebModule.ProductForms
                                 }
                                 // The detail row and the parent row are refreshed so IsMapped and
                                 // the parent's unmapped count show the new mapping.
-                                view.RefreshRow(newIndex);
+                                view.RefreshRow(variantRowHandle);
 
                                 gvProducts.RefreshRow(gvProducts.FocusedRowHandle);
                             }
@@ -565,8 +565,8 @@ namespace RT_WebModule.ProductForms
                         GridView view = (GridView)gvProducts.GetDetailView(gvProducts.FocusedRowHandle, 0);
                         if (view != null && gcProducts.FocusedView == view)
                         {
-                            int newIndex = view.FocusedRowHandle;
-                            int dataIndex = view.GetDataSourceRowIndex(newIndex);
+                            int variantRowHandle = view.FocusedRowHandle;
+                            int dataIndex = view.GetDataSourceRowIndex(variantRowHandle);
 
                             if (dataIndex > -1)
                             {
@@ -580,7 +580,7 @@ namespace RT_WebModule.ProductForms
                                 // variant still has a positive catalogue id, which after a clear
                                 // it never has.
                                 btnMatchBasedOnThis.Visible = variant?.RTProductId != null && variant.RTProductId > 0;
-                                view.RefreshRow(newIndex);
+                                view.RefreshRow(variantRowHandle);
                                 
                                 gvProducts.RefreshRow(gvProducts.FocusedRowHandle);
                             }
@@ -668,9 +668,9 @@ namespace RT_WebModule.ProductForms
                 // SkuCount and BarcodeCount are counted across all variants of the cart, mapped
                 // ones included, so the matcher can tell a unique sku or barcode from a shared
                 // one.
-                var data = _currentCart.WebProducts?.SelectMany(s => s.Variants)?.ToList() ??
+                var allVariants = _currentCart.WebProducts?.SelectMany(s => s.Variants)?.ToList() ??
                            new List<a2cVariantViewModel>();
-                var unmapped = data?.Where(w => !w.IsMapped)?.ToList() ?? new List<a2cVariantViewModel>();
+                var unmapped = allVariants?.Where(w => !w.IsMapped)?.ToList() ?? new List<a2cVariantViewModel>();
 
                 _inputList = new List<Api2CartVariantMapping>();
 
@@ -688,8 +688,8 @@ namespace RT_WebModule.ProductForms
                         WebSize1 = variant.Size1ValueName,
                         WebSize2 = variant.Size2ValueName,
                         WebColor = variant.ColorValueName,
-                        SkuCount = data.Count(c => c.Sku?.Equals(variant.Sku) ?? false),
-                        BarcodeCount = data.Count(c => c.Barcode?.Equals(variant.Barcode) ?? false)
+                        SkuCount = allVariants.Count(c => c.Sku?.Equals(variant.Sku) ?? false),
+                        BarcodeCount = allVariants.Count(c => c.Barcode?.Equals(variant.Barcode) ?? false)
                     };
 
                     _inputList.Add(item);
@@ -730,14 +730,14 @@ namespace RT_WebModule.ProductForms
 
                     // Unmapped variants go to the auto-match RPC in batches of 200. Progress is
                     // measured before each batch is removed. For example, with 450 inputs the
-                    // reports are 0% (450 left), 44% (250 left), then 88% at line 657 (50 left)
+                    // reports are 0% (450 left), 44% (250 left), then 88% after the loop (50 left)
                     // before the last batch.
                     while (input.Count > take)
                     {
                         // Percent is the share already sent: (total - remaining) / total * 100.
                         // Decimal arithmetic avoids integer division to zero, and Math.Truncate
                         // drops the fraction for display.
-                        percent = (((decimal)_inputList.Count - (decimal)input.Count) / (decimal)_inputList.Count)*100;
+                        percent = ((decimal)_inputList.Count - input.Count) / _inputList.Count * 100;
                         progress = Math.Truncate(percent);
 
                         bgwMatchProducts.ReportProgress(0, $"Matching {progress}%");
@@ -763,7 +763,7 @@ namespace RT_WebModule.ProductForms
 
                     }
 
-                    percent = (((decimal)_inputList.Count - (decimal)input.Count) / (decimal)_inputList.Count) * 100;
+                    percent = ((decimal)_inputList.Count - input.Count) / _inputList.Count * 100;
                     progress = Math.Truncate(percent);
                     bgwMatchProducts.ReportProgress(0, $"Matching {progress}%");
 
@@ -862,16 +862,16 @@ namespace RT_WebModule.ProductForms
 
             try
             {
-                List<a2cVariantViewModel> newItems =
+                List<a2cVariantViewModel> cartVariants =
                     _currentCart.WebProducts.SelectMany(s => s.Variants).ToList() ?? new List<a2cVariantViewModel>();
 
                 // Catalogue ids already mapped in this cart are passed to the push form as
                 // blocked, so they are not offered for pushing again.
-                var blockRtIds = newItems.Where(w => w.RTProductId > 0)
+                var blockRtIds = cartVariants.Where(w => w.RTProductId > 0)
                     .Select(t => t.RTProductId ?? 0).ToList();
                 // A null or non-positive id counts as unmapped. With any unmapped variants the
                 // push needs explicit confirmation.
-                int unmappedItemCount = newItems.Count(w => w.RTProductId == null || w.RTProductId <= 0);
+                int unmappedItemCount = cartVariants.Count(w => w.RTProductId == null || w.RTProductId <= 0);
                 bool doIt = true;
                 string msg = $"There are {unmappedItemCount} unmapped item(s). It is highly recommended that you make " + Environment.NewLine
                              + "sure that all existing Web Products are mapped before more products " + Environment.NewLine
@@ -994,8 +994,7 @@ namespace RT_WebModule.ProductForms
                         // skipped.
                         var prospectForSave = GlobalPM.Instance.PersistenceManager.GetEntities(DataRowState.Added);
 
-                        int count = prospectForSave.Count();
-                        if (count > saveLimit)
+                        if (prospectForSave.Count() > saveLimit)
                         {
                             var result = GlobalPM.Instance.SaveChanges();
                             if (result?.Ok != true)
@@ -1177,8 +1176,8 @@ namespace RT_WebModule.ProductForms
                     {
                         a2cProductViewModel product = _currentCart.WebProducts[index];
                         GridView view = (GridView)gvProducts.GetDetailView(gvProducts.FocusedRowHandle, 0);
-                        int newIndex = view.FocusedRowHandle;
-                        int dataIndex = view.GetDataSourceRowIndex(newIndex);
+                        int variantRowHandle = view.FocusedRowHandle;
+                        int dataIndex = view.GetDataSourceRowIndex(variantRowHandle);
 
                         if (dataIndex > -1)
                         {
@@ -1192,7 +1191,7 @@ namespace RT_WebModule.ProductForms
                                 List<long> productIds = new List<long>() { id };
                                 PushCurrentQtys(variants, productIds);
                             }
-                            view.RefreshRow(newIndex);
+                            view.RefreshRow(variantRowHandle);
 
                             gvProducts.RefreshRow(gvProducts.FocusedRowHandle);
                         }
@@ -1217,9 +1216,6 @@ namespace RT_WebModule.ProductForms
                         a2cProductViewModel product = _currentCart.WebProducts[index];
                         if (product != null)
                         {
-                            List<RT2_5.Models.Api2Cart_v1_1.RequestJson.variantUpdate> updates =
-                                new List<variantUpdate>();
-
                             var variants =
                                 product.Variants?.Where(w => w.RTProductId != null && w.RTProductId > 0)
                                     ?.ToList() ?? new List<a2cVariantViewModel>();
@@ -1283,9 +1279,9 @@ namespace RT_WebModule.ProductForms
                 }
 
                 var updates = new List<a2cQtyAdjustAmount>();
-                foreach (var vari in variants)
+                foreach (var variant in variants)
                 {
-                    long productId = vari.RTProductId.GetValueOrDefault();
+                    long productId = variant.RTProductId.GetValueOrDefault();
                     if (qtys.TryGetValue(productId, out List<viewInvStoreQty> values))
                     {
                         foreach (var value in values)
@@ -1332,8 +1328,8 @@ namespace RT_WebModule.ProductForms
                     GridView view = (GridView)gvProducts.GetDetailView(gvProducts.FocusedRowHandle, 0);
                     if (view != null && gcProducts.FocusedView == view)
                     {
-                        int newIndex = view.FocusedRowHandle;
-                        int dataIndex = view.GetDataSourceRowIndex(newIndex);
+                        int variantRowHandle = view.FocusedRowHandle;
+                        int dataIndex = view.GetDataSourceRowIndex(variantRowHandle);
 
                         if (dataIndex > -1)
                         {
@@ -1380,8 +1376,8 @@ namespace RT_WebModule.ProductForms
                     GridView view = (GridView)gvProducts.GetDetailView(gvProducts.FocusedRowHandle, 0);
                     if (view != null && gcProducts.FocusedView == view)
                     {
-                        int newIndex = view.FocusedRowHandle;
-                        int dataIndex = view.GetDataSourceRowIndex(newIndex);
+                        int variantRowHandle = view.FocusedRowHandle;
+                        int dataIndex = view.GetDataSourceRowIndex(variantRowHandle);
 
                         if (dataIndex > -1)
                         {
@@ -1403,8 +1399,7 @@ namespace RT_WebModule.ProductForms
                                             pm.GetQueryStrategy(), pm.LoggingLevel);
                                         if (parent != null && !parent.IsNullEntity)
                                         {
-                                            var sku = parent.Sku;
-                                            var dto = new viewProductListHOSearchDTO() { Sku = sku };
+                                            var dto = new viewProductListHOSearchDTO() { Sku = parent.Sku };
                                             items = service.SearchBy(pm.PersistenceManager, dto, LoggingService.Instance, pm.GetQueryStrategy(),
                                                 pm.LoggingLevel);
                                         }

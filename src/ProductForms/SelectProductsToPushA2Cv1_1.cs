@@ -32,7 +32,7 @@ namespace RT_WebModule.ProductForms
     DXMenuItem _popupRemoveItem;
     DXMenuItem _popupRemoveStyle;
     List<ProductViewModel> _selectedItems;
-    List<a2cProductViewModel> _uploadeditems;
+    List<a2cProductViewModel> _uploadedItems;
     public List<a2cProductViewModel> UploadedItems;
     List<Product> _retrievedProducts;
     List<Children> _retrievedVariants;
@@ -56,7 +56,7 @@ namespace RT_WebModule.ProductForms
 
     private void BuildPopupMenuItems()
     {
-      _popupAddFullStyle = new DXMenuItem("Add All Items In Style", new EventHandler(popupAddFullStyle_Click));
+      _popupAddFullStyle = new DXMenuItem("Add All Items In Style", popupAddFullStyle_Click);
       _popupRemoveItem = new DXMenuItem("Remove This Item", popupRemoveItem_Click);
       _popupRemoveStyle = new DXMenuItem("Remove All Items In This Style", popupRemoveStyle_Click);
     }
@@ -106,7 +106,6 @@ namespace RT_WebModule.ProductForms
     {
       try
       {
-        var pm = GlobalPM.Instance;
         var row = gvRtProducts.GetFocusedDataSourceRowIndex();
         if (row > -1)
         {
@@ -128,7 +127,6 @@ namespace RT_WebModule.ProductForms
     {
       try
       {
-        var pm = GlobalPM.Instance;
         var row = gvRtProducts.GetFocusedDataSourceRowIndex();
         if (row > -1)
         {
@@ -216,7 +214,7 @@ namespace RT_WebModule.ProductForms
         // during the push therefore don't change what gets uploaded.
         _selectedItems = _rtProducts.Where(w => w.Selected).ToList();
         // The list is reset on every push, so UploadedItems holds only the last run's results.
-        _uploadeditems = new List<a2cProductViewModel>();
+        _uploadedItems = new List<a2cProductViewModel>();
         // With nothing selected, no worker runs and the dialog stays open.
         if (_selectedItems?.Count > 0)
         {
@@ -239,11 +237,11 @@ namespace RT_WebModule.ProductForms
         // row in the group becomes one of its variants.
         var grouped = _selectedItems.GroupBy(g => g.Sku);
         var lstParentIds = new List<string>();
-        var ii = 0;
+        var styleNumber = 0;
         foreach (var group in grouped)
         {
-          ii++;
-          bgwPushitems.ReportProgress(0, $"Pushing {ii} of {grouped.Count()}");
+          styleNumber++;
+          bgwPushitems.ReportProgress(0, $"Pushing {styleNumber} of {grouped.Count()}");
           var variants = group.ToList();
           // The first row of the style supplies the parent's name, price, cost, tax and stock
           // flags. The rows are assumed to agree on these; any differences in later rows are
@@ -341,7 +339,7 @@ namespace RT_WebModule.ProductForms
                     {
                       newVariant.sku = variant.SkuExtended;
                     }
-                    var newVariantResp = a2cProductVariant.add(_cartCred.API, newVariant);
+                    a2cProductVariant.add(_cartCred.API, newVariant);
                   }
                 }
                 // The store is read back one parent at a time, so the retrieved products and
@@ -368,12 +366,11 @@ namespace RT_WebModule.ProductForms
                     {
                       foreach (var variant in webVariants)
                       {
-                        var dtoVariant = variant;
                         // A store variant is linked to a shop row only when Size1, Size2 and Color
                         // all match exactly. A null value counts as an empty one.
                         var vmVariant = variants.FirstOrDefault(f =>
-                          (f.Size1 ?? string.Empty).Equals(dtoVariant.Size1ValueName ?? string.Empty) &&
-                          (f.Size2 ?? string.Empty).Equals(dtoVariant.Size2ValueName ?? string.Empty) && (f.Color ?? string.Empty).Equals(dtoVariant.ColorValueName ?? string.Empty));
+                          (f.Size1 ?? string.Empty).Equals(variant.Size1ValueName ?? string.Empty) &&
+                          (f.Size2 ?? string.Empty).Equals(variant.Size2ValueName ?? string.Empty) && (f.Color ?? string.Empty).Equals(variant.ColorValueName ?? string.Empty));
                         if (vmVariant != null)
                         {
                           variant.RTProductId = vmVariant.ProductId;
@@ -412,7 +409,7 @@ namespace RT_WebModule.ProductForms
                         product.Variants.Add(newVariant);
                       }
                     }
-                    _uploadeditems.Add(product);
+                    _uploadedItems.Add(product);
                   }
                 }
               }
@@ -477,7 +474,7 @@ namespace RT_WebModule.ProductForms
       {
         // The form closes with OK even when the worker failed or nothing was uploaded. Callers
         // should check UploadedItems for what was actually linked.
-        UploadedItems = _uploadeditems.ToList();
+        UploadedItems = _uploadedItems.ToList();
         progressPanel1.Hide();
         DialogResult = DialogResult.OK;
       }
