@@ -132,7 +132,7 @@ namespace RT_WebModule.Api2Cart_v1_1
             this.btnShipmentTest = new RT_CoreUi.Controls.SimpleButton_Question(this.components);
             this.btnOrderStatusTest = new RT_CoreUi.Controls.SimpleButton_Question(this.components);
             this.btnMethodsList = new RT_CoreUi.Controls.SimpleButton_Question(this.components);
-            this.btnMetaDataTest = new RT_CoreUi.Controls.SimpleButton_Question(this.components);
+            this.btnCustomerTest = new RT_CoreUi.Controls.SimpleButton_Question(this.components);
             this.btnChildtemTest = new RT_CoreUi.Controls.SimpleButton_Question(this.components);
             this.xtraTabControl2 = new DevExpress.XtraTab.XtraTabControl();
             this.tabPageMain = new DevExpress.XtraTab.XtraTabPage();
@@ -1192,7 +1192,7 @@ namespace RT_WebModule.Api2Cart_v1_1
             this.stackPanel1.Controls.Add(this.btnShipmentTest);
             this.stackPanel1.Controls.Add(this.btnOrderStatusTest);
             this.stackPanel1.Controls.Add(this.btnMethodsList);
-            this.stackPanel1.Controls.Add(this.btnMetaDataTest);
+            this.stackPanel1.Controls.Add(this.btnCustomerTest);
             this.stackPanel1.Controls.Add(this.btnChildtemTest);
             this.stackPanel1.Dock = System.Windows.Forms.DockStyle.Left;
             this.stackPanel1.LayoutDirection = DevExpress.Utils.Layout.StackPanelLayoutDirection.TopDown;
@@ -1358,16 +1358,16 @@ namespace RT_WebModule.Api2Cart_v1_1
             this.btnMethodsList.Text = "Methods List";
             this.btnMethodsList.Click += new System.EventHandler(this.btnMethodsList_Click);
             // 
-            // btnMetaDataTest
+            // btnCustomerTest
             // 
-            this.btnMetaDataTest.Appearance.BackColor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Primary;
-            this.btnMetaDataTest.Appearance.Options.UseBackColor = true;
-            this.btnMetaDataTest.Location = new System.Drawing.Point(7, 409);
-            this.btnMetaDataTest.Name = "btnMetaDataTest";
-            this.btnMetaDataTest.Size = new System.Drawing.Size(130, 23);
-            this.btnMetaDataTest.TabIndex = 16;
-            this.btnMetaDataTest.Text = "Customer Test";
-            this.btnMetaDataTest.Click += new System.EventHandler(this.btnMetaDataTest_Click);
+            this.btnCustomerTest.Appearance.BackColor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Primary;
+            this.btnCustomerTest.Appearance.Options.UseBackColor = true;
+            this.btnCustomerTest.Location = new System.Drawing.Point(7, 409);
+            this.btnCustomerTest.Name = "btnCustomerTest";
+            this.btnCustomerTest.Size = new System.Drawing.Size(130, 23);
+            this.btnCustomerTest.TabIndex = 16;
+            this.btnCustomerTest.Text = "Customer Test";
+            this.btnCustomerTest.Click += new System.EventHandler(this.btnCustomerTest_Click);
             // 
             // btnChildtemTest
             // 

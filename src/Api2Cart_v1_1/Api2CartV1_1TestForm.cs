@@ -48,7 +48,7 @@ namespace RT_WebModule.Api2Cart_v1_1
         private SimpleButton_Question btnShipmentTest;
         private SimpleButton_Question btnOrderStatusTest;
         private SimpleButton_Question btnMethodsList;
-        private SimpleButton_Question btnMetaDataTest;
+        private SimpleButton_Question btnCustomerTest;
         private SimpleButton_Question btnQtyUpdateBatch;
         private SimpleButton_Question btnProductUpdate;
 
@@ -123,7 +123,7 @@ namespace RT_WebModule.Api2Cart_v1_1
             btnGetShippingMethods.Enabled = status;
             btnGetWarehouses.Enabled = status;
             btnMethodsList.Enabled = status;
-            btnMetaDataTest.Enabled = status;
+            btnCustomerTest.Enabled = status;
             btnProductMatchSelected.Enabled = status;
             btnQtyUpdateBatch.Enabled = status;
             btnQtyUpdateTest.Enabled = status;
@@ -812,7 +812,7 @@ namespace RT_WebModule.Api2Cart_v1_1
             }
         }
 
-        private void btnMetaDataTest_Click(object sender, EventArgs e)
+        private void btnCustomerTest_Click(object sender, EventArgs e)
         {
             try
             {

@@ -56,7 +56,7 @@ namespace RT_WebModule.Tests
                 Assert.Contains("--Address City: Springfield", Get(form, "memoResult").Text);
                 Assert.Contains("Retrieved Shipping Method Count: 2", Click(form, "btnGetShippingMethods"));
                 Assert.Contains("Product WebId: 1001", Click(form, "btnGetProducts"));
-                Assert.Contains("Customers Retrieved: 3", Click(form, "btnMetaDataTest"));
+                Assert.Contains("Customers Retrieved: 3", Click(form, "btnCustomerTest"));
                 Assert.Contains("\"Paid\"", Click(form, "btnOrderStatusTest") + Get(form, "memoRequest").Text);
 
                 lookup.GetType().GetProperty("EditValue").SetValue(lookup, carts[1].Id);
