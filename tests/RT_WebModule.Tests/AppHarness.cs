@@ -108,6 +108,18 @@ namespace RT_WebModule.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Pumps the UI thread's messages until done holds, failing after a minute.</summary>
+        public static void Wait(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < 60, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         /// <summary>A port on 127.0.0.1 that nothing listens on.</summary>
         public static int FreePort()
         {

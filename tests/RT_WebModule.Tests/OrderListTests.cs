@@ -167,11 +167,7 @@ namespace RT_WebModule.Tests
             using (var held = AppHarness.Lock("api2cart_order"))
             {
                 _form.GetType().GetMethod("btnRefresh_Click", Any).Invoke(_form, new object[] { null, EventArgs.Empty });
-                var watch = Stopwatch.StartNew();
-                while (!AppHarness.Blocked(held))
-                {
-                    Assert.True(watch.Elapsed.TotalSeconds < 30, "timed out");
-                }
+                Wait(() => AppHarness.Blocked(held));
                 SetCart(_otherCart);
             }
             Reload(() => { });
